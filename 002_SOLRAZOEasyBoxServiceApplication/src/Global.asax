@@ -1,0 +1,1 @@
+<%@ Application Inherits="SOLRAZO.EasyBox.ServiceApplication.Global" Language="C#" %>

@@ -1,0 +1,77 @@
+#!/usr/bin/env bash
+# The project's commands: install, build, test, and the starts. See README.md.
+set -e
+root=$(cd "$(dirname "$0")" && pwd)
+state="$root/.run"
+mkdir -p "$state"
+export MONO_EVENTLOG_TYPE="local:$state/eventlog"
+export MONO_IOMAP=all
+
+install() {
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-fastcgi-server4 nginx-light >/dev/null
+}
+
+build() {
+    dotnet build "$root/EasyBox.sln" -nologo -v q
+}
+
+# serve NAME PORT SITE_DIR: nginx on 127.0.0.1:PORT in front of a mono FastCGI server for SITE_DIR.
+serve() {
+    local name=$1 port=$2 site=$3 fcgi=$(( $2 + 1000 ))
+    stop "$name"
+    cat > "$state/$name-nginx.conf" <<CONF
+pid $state/$name-nginx.pid;
+error_log $state/$name-nginx.log;
+events {}
+http {
+    access_log off;
+    client_body_temp_path $state/$name-body;
+    types { text/css css; application/javascript js; image/png png; }
+    server {
+        listen 127.0.0.1:$port;
+        root $site;
+        location / {
+            index Index.aspx index.aspx Default.aspx;
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+            fastcgi_param PATH_INFO "";
+            fastcgi_pass 127.0.0.1:$fcgi;
+        }
+    }
+}
+CONF
+    (cd "$site" && setsid fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi \
+        </dev/null > "$state/$name-fastcgi.log" 2>&1 & echo $! > "$state/$name-fastcgi.pid")
+    nginx -c "$state/$name-nginx.conf" </dev/null >/dev/null 2>&1
+    for i in $(seq 1 60); do
+        [ "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/")" != 502 ] && break
+        sleep 1
+    done
+    echo "$name: http://127.0.0.1:$port/"
+}
+
+stop() {
+    [ -f "$state/$1-nginx.pid" ] && kill "$(cat "$state/$1-nginx.pid")" 2>/dev/null || true
+    [ -f "$state/$1-fastcgi.pid" ] && kill -- -"$(cat "$state/$1-fastcgi.pid")" 2>/dev/null || true
+    rm -f "$state/$1-nginx.pid" "$state/$1-fastcgi.pid"
+}
+
+service_site() {
+    serve service 8080 "$root/002_SOLRAZOEasyBoxServiceApplication/src"
+}
+
+test() {
+    build
+    service_site
+    dotnet test "$root/tests/EasyBox.Tests.csproj" --no-build -nologo "$@"
+}
+
+case "$1" in
+    install) install ;;
+    build) build ;;
+    test) shift; test "$@" ;;
+    service-site) build; service_site ;;
+    stop) stop service ;;
+    *) echo "usage: $0 install|build|test|service-site|stop" >&2; exit 2 ;;
+esac
