@@ -9,7 +9,28 @@ export MONO_IOMAP=all
 
 install() {
     apt-get update -qq
-    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-fastcgi-server4 nginx-light >/dev/null
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-fastcgi-server4 nginx-light postgresql >/dev/null
+}
+
+psql_admin() {
+    su postgres -c "psql -qtAX -c \"$1\""
+}
+
+# Starts PostgreSQL and makes the easybox database with its schema and seed when it is missing.
+database() {
+    pg_ctlcluster 15 main start 2>/dev/null || true
+    if [ "$(psql_admin 'SHOW max_prepared_transactions')" = 0 ]; then
+        # Two adapters in one TransactionScope commit as a prepared (two-phase) transaction.
+        psql_admin "ALTER SYSTEM SET max_prepared_transactions = 20"
+        pg_ctlcluster 15 main restart
+    fi
+    [ "$(psql_admin "SELECT 1 FROM pg_roles WHERE rolname = 'easybox'")" = 1 ] || psql_admin "CREATE ROLE easybox LOGIN PASSWORD 'easybox'"
+    if [ "$(psql_admin "SELECT 1 FROM pg_database WHERE datname = 'easybox'")" != 1 ]; then
+        psql_admin "CREATE DATABASE easybox OWNER easybox"
+        for f in schema seed; do
+            PGPASSWORD=easybox psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U easybox -d easybox -f "$root/001_SOLRAZOEasyBoxBusiness/Database/$f.sql"
+        done
+    fi
 }
 
 build() {
@@ -63,6 +84,7 @@ service_site() {
 
 test() {
     build
+    database
     service_site
     dotnet test "$root/tests/EasyBox.Tests.csproj" --no-build -nologo "$@"
 }
@@ -71,7 +93,7 @@ case "$1" in
     install) install ;;
     build) build ;;
     test) shift; test "$@" ;;
-    service-site) build; service_site ;;
+    service-site) build; database; service_site ;;
     stop) stop service ;;
     *) echo "usage: $0 install|build|test|service-site|stop" >&2; exit 2 ;;
 esac

@@ -643,6 +643,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				_connection.EnlistTransaction(current);
 				_enlistedIn = current;
+				// A TransactionScope asks for serializable isolation, which PostgreSQL enforces by aborting transactions where the
+				// original database would make them wait; the work runs at read committed instead.
+				using(NpgsqlCommand command = new NpgsqlCommand("SET TRANSACTION ISOLATION LEVEL READ COMMITTED", _connection))
+				{
+					command.ExecuteNonQuery();
+				}
 			}
 			return _connection;
 		}
