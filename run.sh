@@ -18,18 +18,23 @@ psql_admin() {
 
 # Starts PostgreSQL and makes the easybox database with its schema and seed when it is missing.
 database() {
-    pg_ctlcluster 15 main start 2>/dev/null || true
+    pg_ctlcluster 15 main start >/dev/null 2>&1 || true
     if [ "$(psql_admin 'SHOW max_prepared_transactions')" = 0 ]; then
         # Two adapters in one TransactionScope commit as a prepared (two-phase) transaction.
         psql_admin "ALTER SYSTEM SET max_prepared_transactions = 20"
         pg_ctlcluster 15 main restart
     fi
     [ "$(psql_admin "SELECT 1 FROM pg_roles WHERE rolname = 'easybox'")" = 1 ] || psql_admin "CREATE ROLE easybox LOGIN PASSWORD 'easybox'"
-    if [ "$(psql_admin "SELECT 1 FROM pg_database WHERE datname = 'easybox'")" != 1 ]; then
+    # The database is made anew when it is missing or was made from another schema or seed.
+    local db="$root/001_SOLRAZOEasyBoxBusiness/Database" made
+    made=$(cat "$db/schema.sql" "$db/seed.sql" | sha1sum | cut -c1-40)
+    if [ "$(psql_admin "SELECT shobj_description(oid, 'pg_database') FROM pg_database WHERE datname = 'easybox'")" != "$made" ]; then
+        psql_admin "DROP DATABASE IF EXISTS easybox WITH (FORCE)"
         psql_admin "CREATE DATABASE easybox OWNER easybox"
         for f in schema seed; do
-            PGPASSWORD=easybox psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U easybox -d easybox -f "$root/001_SOLRAZOEasyBoxBusiness/Database/$f.sql"
+            PGPASSWORD=easybox psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U easybox -d easybox -f "$db/$f.sql"
         done
+        psql_admin "COMMENT ON DATABASE easybox IS '$made'"
     fi
 }
 

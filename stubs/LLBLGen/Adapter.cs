@@ -373,7 +373,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return saved;
 		}
 
-		/// <summary>One row per table, root first; a subtype's row takes the root's generated key.</summary>
+		/// <summary>One row per table, root first, with the fields that have a value (the database gives the others their defaults);
+		/// a subtype's row takes the root's generated key.</summary>
 		private void Insert(EntityBase2 entity)
 		{
 			object rootKey = null;
@@ -384,13 +385,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				SqlQuery query = new SqlQuery(this);
 				List<string> columns = new List<string>();
 				List<string> values = new List<string>();
-				foreach(IEntityField2 field in fields.Where(f => !f.IsReadOnly || (rootKey != null && f.IsPrimaryKey)))
+				foreach(IEntityField2 field in fields.Where(f => (!f.IsReadOnly && (f.IsChanged || f.CurrentValue != null)) || (rootKey != null && f.IsPrimaryKey)))
 				{
 					if(columns.Contains(Quote(GetColumnName(field.FieldInfo))))
 					{
 						continue;
 					}
-					object value = field.IsPrimaryKey && field.IsReadOnly ? rootKey : field.CurrentValue ?? DefaultOf(field);
+					object value = field.IsPrimaryKey && rootKey != null ? rootKey : field.CurrentValue;
 					columns.Add(Quote(GetColumnName(field.FieldInfo)));
 					values.Add(query.Parameter(value, field.DataType));
 				}
@@ -612,12 +613,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			}
 			FieldCompareValuePredicate compare = predicate as FieldCompareValuePredicate;
 			return compare == null ? Enumerable.Empty<IEntityField2>() : new[] { compare.Field };
-		}
-
-		private static object DefaultOf(IEntityField2 field)
-		{
-			Type type = field.DataType;
-			return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
 		}
 
 		private static object ToFieldType(object value, Type fieldType)

@@ -225,7 +225,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			else if(predicate is FieldLikePredicate)
 			{
 				FieldLikePredicate like = (FieldLikePredicate)predicate;
-				toReturn = Column(like.Field) + " ILIKE " + Parameter(like.Pattern, typeof(string));
+				// Case-insensitive, and with no escape character: only % and _ are special, as in the original database.
+				toReturn = Column(like.Field) + " ILIKE " + Parameter(like.Pattern, typeof(string)) + " ESCAPE ''";
 			}
 			else if(predicate is FieldFullTextSearchPredicate)
 			{

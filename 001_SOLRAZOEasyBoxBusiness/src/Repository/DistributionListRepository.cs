@@ -691,7 +691,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
                     ? GetDistributionListTemporalEntityByDistributionListId(distributionListId)
                     : GetDistributionListTemporalEntityByDistributionListId(user, distributionListId);
 
-            if (distributionListEntity == null)
+            if (distributionListEntity == null || distributionListEntity.IsNew)
                 throw new ApplicationException("Permission Denied.");
 
             RelationPredicateBucket filter

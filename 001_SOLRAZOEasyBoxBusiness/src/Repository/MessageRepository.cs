@@ -147,10 +147,11 @@ namespace SOLRAZO.EasyBox.Business.Repository
         public void DeletePrincipalsFromMessage(int messageId)
         {
             var filter = new RelationPredicateBucket(MessageRecipientTypeFields.MessageId == messageId);
+            filter.Relations.Add(MessageRecipientEntity.Relations.MessageRecipientTypeEntityUsingTypeId);
 
-            var attachments = new EntityCollection<MessageSharePointAttachmentEntity>();
-            _dataAccessAdapter.FetchEntityCollection(attachments, filter, MaxItems);
-            _dataAccessAdapter.DeleteEntityCollection(attachments);
+            var recipients = new EntityCollection<MessageRecipientEntity>();
+            _dataAccessAdapter.FetchEntityCollection(recipients, filter, MaxItems);
+            _dataAccessAdapter.DeleteEntityCollection(recipients);
         }
 
         public EntityCollection<MessageFolderEntity> GetMessageCollectionByFilter(RelationPredicateBucket filter)
