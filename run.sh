@@ -10,6 +10,7 @@ export MONO_IOMAP=all
 install() {
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-fastcgi-server4 nginx-light postgresql >/dev/null
+    npm install --prefix "$root/002_SOLRAZOEasyBoxServiceApplication/src" --no-audit --no-fund --loglevel=error
 }
 
 psql_admin() {
@@ -45,7 +46,7 @@ build() {
 # serve NAME PORT SITE_DIR: nginx on 127.0.0.1:PORT in front of a mono FastCGI server for SITE_DIR.
 serve() {
     local name=$1 port=$2 site=$3 fcgi=$(( $2 + 1000 ))
-    stop "$name"
+    stop "$name" "$port"
     cat > "$state/$name-nginx.conf" <<CONF
 pid $state/$name-nginx.pid;
 error_log $state/$name-nginx.log;
@@ -57,6 +58,7 @@ http {
     server {
         listen 127.0.0.1:$port;
         root $site;
+        location ~* \\.(css|js|png|gif|jpg)$ { }
         location / {
             index Index.aspx index.aspx Default.aspx;
             include /etc/nginx/fastcgi_params;
@@ -68,7 +70,7 @@ http {
 }
 CONF
     (cd "$site" && setsid fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi \
-        </dev/null > "$state/$name-fastcgi.log" 2>&1 & echo $! > "$state/$name-fastcgi.pid")
+        </dev/null > "$state/$name-fastcgi.log" 2>&1 &)
     nginx -c "$state/$name-nginx.conf" </dev/null >/dev/null 2>&1
     for i in $(seq 1 60); do
         [ "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/")" != 502 ] && break
@@ -77,14 +79,19 @@ CONF
     echo "$name: http://127.0.0.1:$port/"
 }
 
+# stop NAME PORT
 stop() {
     [ -f "$state/$1-nginx.pid" ] && kill "$(cat "$state/$1-nginx.pid")" 2>/dev/null || true
-    [ -f "$state/$1-fastcgi.pid" ] && kill -- -"$(cat "$state/$1-fastcgi.pid")" 2>/dev/null || true
-    rm -f "$state/$1-nginx.pid" "$state/$1-fastcgi.pid"
+    pkill -f "socket=tcp:127.0.0.1:$(( $2 + 1000 ))" || true
+    rm -f "$state/$1-nginx.pid"
+    sleep 1
 }
 
 service_site() {
     serve service 8080 "$root/002_SOLRAZOEasyBoxServiceApplication/src"
+    # The first request of the .svc opens the service's net.tcp listener on localhost:60439.
+    curl -s -o /dev/null "http://127.0.0.1:8080/EasyBoxService.svc"
+    echo "service: net.tcp://localhost:60439/EasyBoxService.svc"
 }
 
 test() {
@@ -99,6 +106,6 @@ case "$1" in
     build) build ;;
     test) shift; test "$@" ;;
     service-site) build; database; service_site ;;
-    stop) stop service ;;
+    stop) stop service 8080 ;;
     *) echo "usage: $0 install|build|test|service-site|stop" >&2; exit 2 ;;
 esac

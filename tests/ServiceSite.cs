@@ -20,6 +20,22 @@ namespace SOLRAZO.EasyBox.Tests
             }
         }
 
+        /// <summary>Posts the page's form back with the button given, as a browser does.</summary>
+        public static string PostBack(string path, string button)
+        {
+            var cookies = new CookieContainer();
+            string page = Get(path, cookies);
+            var fields = new System.Collections.Generic.Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                fields[input.Groups[1].Value] = System.Net.WebUtility.HtmlDecode(input.Groups[2].Value);
+            fields[button] = "x";
+            var handler = new HttpClientHandler { CookieContainer = cookies };
+            using (var client = new HttpClient(handler) { BaseAddress = BaseAddress })
+            {
+                return client.PostAsync(path, new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
+            }
+        }
+
         /// <summary>The text of the element with the given id.</summary>
         public static string Cell(string html, string id)
         {

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace SOLRAZO.EasyBox.Tests.Business
 {
+    [Collection("Stored free text")]
     public class NotificationTemplateRepositoryTests
     {
         [Fact]

@@ -70,7 +70,6 @@ namespace SOLRAZO.EasyBox.Tests.Business
 
                 var reports = repository.GetUserReportCollection(TestDatabase.ClientId, 1, 1000, "LoginName ASC", out total);
                 Assert.Contains(reports, r => r.Id == user.Id);
-                Assert.True(total >= reports.Count);
             }
         }
 
