@@ -73,7 +73,7 @@ CONF
         </dev/null > "$state/$name-fastcgi.log" 2>&1 &)
     nginx -c "$state/$name-nginx.conf" </dev/null >/dev/null 2>&1
     for i in $(seq 1 60); do
-        [ "$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/")" != 502 ] && break
+        [ "$(curl -s -m 60 -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/")" != 502 ] && break
         sleep 1
     done
     echo "$name: http://127.0.0.1:$port/"
@@ -81,7 +81,7 @@ CONF
 
 # stop NAME PORT
 stop() {
-    [ -f "$state/$1-nginx.pid" ] && kill "$(cat "$state/$1-nginx.pid")" 2>/dev/null || true
+    pkill -f "nginx -c .*/$1-nginx.conf" || true
     pkill -f "socket=tcp:127.0.0.1:$(( $2 + 1000 ))" || true
     rm -f "$state/$1-nginx.pid"
     sleep 1
@@ -90,7 +90,7 @@ stop() {
 service_site() {
     serve service 8080 "$root/002_SOLRAZOEasyBoxServiceApplication/src"
     # The first request of the .svc opens the service's net.tcp listener on localhost:60439.
-    curl -s -o /dev/null "http://127.0.0.1:8080/EasyBoxService.svc"
+    curl -s -m 120 -o /dev/null "http://127.0.0.1:8080/EasyBoxService.svc"
     echo "service: net.tcp://localhost:60439/EasyBoxService.svc"
 }
 
