@@ -2,6 +2,8 @@
 # The project's commands: install, build, test, and the starts. See README.md.
 set -e
 root=$(cd "$(dirname "$0")" && pwd)
+# The client of the seeded database, named by the SharePoint side's EasyBoxClientId.
+client_id=a7c3e0d2-5b1f-4c8e-9d6a-3f2b1e0c9d84
 state="$root/.run"
 mkdir -p "$state"
 export MONO_EVENTLOG_TYPE="local:$state/eventlog"
@@ -69,8 +71,8 @@ http {
     }
 }
 CONF
-    (cd "$site" && setsid fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi \
-        </dev/null > "$state/$name-fastcgi.log" 2>&1 &)
+    (cd "$site" && exec setsid fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi) \
+        </dev/null > "$state/$name-fastcgi.log" 2>&1 &
     nginx -c "$state/$name-nginx.conf" </dev/null >/dev/null 2>&1
     for i in $(seq 1 60); do
         [ "$(curl -s -m 60 -o /dev/null -w '%{http_code}' "http://127.0.0.1:$port/")" != 502 ] && break
@@ -94,10 +96,33 @@ service_site() {
     echo "service: net.tcp://localhost:60439/EasyBoxService.svc"
 }
 
+# The example SharePoint site: the 003 pages with the stand-ins, in a folder laid out as SharePoint serves them, with the Web.config
+# entries the Configuration feature writes and this installation's client id.
+sharepoint_site() {
+    local site="$state/sharepoint-site" src="$root/003_SOLRAZOEasyBoxSP2010/src"
+    stop sharepoint 8081
+    rm -rf "$site"
+    mkdir -p "$site/_layouts"
+    ln -s "$src/EasyPages" "$site/EasyPages"
+    ln -s "$src/Redirect.aspx" "$site/Redirect.aspx"
+    ln -s "$src/bin" "$site/bin"
+    ln -s "$root/stubs/SharePoint/Layouts/sp.ui.dialog.js" "$site/_layouts/sp.ui.dialog.js"
+    cp "$src/Web.config" "$site/Web.config"
+    export EASYBOX_SHAREPOINT_SITE="$site"
+    host_example activate Configuration
+    sed -i "s/00000000-0000-0000-0000-000000000000/$client_id/" "$site/Web.config"
+    serve sharepoint 8081 "$site"
+}
+
+host_example() {
+    mono "$root/HostExample/bin/Debug/net48/HostExample.exe" "$@"
+}
+
 test() {
     build
     database
     service_site
+    sharepoint_site
     dotnet test "$root/tests/EasyBox.Tests.csproj" --no-build -nologo "$@"
 }
 
@@ -106,6 +131,8 @@ case "$1" in
     build) build ;;
     test) shift; test "$@" ;;
     service-site) build; database; service_site ;;
-    stop) stop service 8080 ;;
-    *) echo "usage: $0 install|build|test|service-site|stop" >&2; exit 2 ;;
+    sharepoint-site) build; sharepoint_site ;;
+    host-example) shift; export EASYBOX_SHAREPOINT_SITE="${EASYBOX_SHAREPOINT_SITE:-$state/sharepoint-site}"; host_example "$@" ;;
+    stop) stop service 8080; stop sharepoint 8081 ;;
+    *) echo "usage: $0 install|build|test|service-site|sharepoint-site|host-example ...|stop" >&2; exit 2 ;;
 esac
