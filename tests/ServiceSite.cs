@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
@@ -23,16 +24,22 @@ namespace SOLRAZO.EasyBox.Tests
         /// <summary>Posts the page's form back with the button given, as a browser does.</summary>
         public static string PostBack(string path, string button)
         {
-            var cookies = new CookieContainer();
-            string page = Get(path, cookies);
-            var fields = new System.Collections.Generic.Dictionary<string, string>();
-            foreach (Match input in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                fields[input.Groups[1].Value] = System.Net.WebUtility.HtmlDecode(input.Groups[2].Value);
-            fields[button] = "x";
-            var handler = new HttpClientHandler { CookieContainer = cookies };
-            using (var client = new HttpClient(handler) { BaseAddress = BaseAddress })
+            return PostBack(BaseAddress, path, button, new Dictionary<string, string>());
+        }
+
+        /// <summary>Opens the page and posts its form back with the fields and the button given, in one session.</summary>
+        public static string PostBack(Uri baseAddress, string path, string button, IDictionary<string, string> values)
+        {
+            var handler = new HttpClientHandler { CookieContainer = new CookieContainer() };
+            using (var client = new HttpClient(handler) { BaseAddress = baseAddress })
             {
-                return client.PostAsync(path, new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
+                string page = client.GetStringAsync(path).Result;
+                var fields = new Dictionary<string, string>(values);
+                foreach (Match input in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                    fields[input.Groups[1].Value] = WebUtility.HtmlDecode(input.Groups[2].Value);
+                fields[button] = "x";
+                string action = Regex.Match(page, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value;
+                return client.PostAsync(string.IsNullOrEmpty(action) ? path : new Uri(new Uri(baseAddress, path), WebUtility.HtmlDecode(action)).ToString(), new FormUrlEncodedContent(fields)).Result.Content.ReadAsStringAsync().Result;
             }
         }
 

@@ -3,6 +3,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Transactions;
 using SOLRAZO.EasyBox.Business.EntityClasses;
+using SOLRAZO.EasyBox.Business.HelperClasses;
 using SOLRAZO.EasyBox.Business.Repository;
 using SOLRAZO.EasyBox.DataProvider;
 using SOLRAZO.EasyBox.Service.Contracts;
@@ -27,15 +28,182 @@ namespace SOLRAZO.EasyBox.Service
             }
         }
 
+        public GetFoldersResponse GetFolders(GetFoldersRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                var folders = new FolderRepository(adapter);
+                EntityCollection<FolderTemporalEntity> versions = folders.GetFolderCollectionByOwner(Caller(adapter), "Name ASC");
+                return new GetFoldersResponse { Folders = versions.Select(version => ToFolder(version, folders.GetUnreadCount(version.FolderId))).ToArray() };
+            }
+        }
+
         public GetFolderResponse GetFolder(GetFolderRequest request)
         {
             HostTransaction.Clear();
             using (var adapter = new DataAccessAdapter())
             {
-                FolderTemporalEntity folder = new FolderRepository(adapter).GetFolderByName(Caller(adapter), request.FolderName);
+                var folders = new FolderRepository(adapter);
+                FolderTemporalEntity folder = request.FolderId.HasValue
+                    ? folders.GetFolderById(Caller(adapter), request.FolderId.Value)
+                    : folders.GetFolderByName(Caller(adapter), request.FolderName);
                 if (folder.IsNew)
-                    throw Refusal(string.Format("The folder {0} was not found.", request.FolderName));
-                return new GetFolderResponse { Folder = new Folder { Id = folder.FolderId, Name = folder.Name } };
+                    throw Refusal(string.Format("The folder {0} was not found.", request.FolderId.HasValue ? request.FolderId.ToString() : request.FolderName));
+                return new GetFolderResponse { Folder = ToFolder(folder, folders.GetUnreadCount(folder.FolderId)) };
+            }
+        }
+
+        public SaveFolderResponse SaveFolder(SaveFolderRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity owner = Caller(adapter);
+                var folders = new FolderRepository(adapter);
+                FolderTemporalEntity folder;
+                try
+                {
+                    if (request.Folder.Id == 0)
+                        folder = folders.CreateFolder(owner, request.Folder.Name, request.Folder.Description);
+                    else
+                    {
+                        folder = new FolderTemporalEntity { FolderId = request.Folder.Id, Name = request.Folder.Name, Description = request.Folder.Description };
+                        folders.UpdateFolder(owner, folder, request.Folder.Version);
+                    }
+                }
+                catch (ApplicationException ex)
+                {
+                    throw Refusal(ex.Message);
+                }
+                return new SaveFolderResponse { Folder = ToFolder(folder, folders.GetUnreadCount(folder.FolderId)) };
+            }
+        }
+
+        public EmptyTrashResponse EmptyTrash(EmptyTrashRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity owner = Caller(adapter);
+                var messages = new MessageRepository(adapter);
+                FolderTemporalEntity trash = new FolderRepository(adapter).GetFolderByName(owner, "Trash");
+                int totalCount;
+                try
+                {
+                    foreach (MessageFolderEntity link in messages.GetMessageCollectionByFolderId(owner, trash.FolderId, 0, 0, null, out totalCount))
+                        messages.DeleteMessageFolder(owner, link);
+                }
+                catch (ApplicationException ex)
+                {
+                    throw Refusal(ex.Message);
+                }
+                return new EmptyTrashResponse();
+            }
+        }
+
+        public GetMessagesResponse GetMessages(GetMessagesRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity owner = Caller(adapter);
+                var messages = new MessageRepository(adapter);
+                int totalCount;
+                EntityCollection<MessageFolderEntity> links = string.IsNullOrEmpty(request.SearchText)
+                    ? messages.GetMessageCollectionByFolderId(owner, request.FolderId, request.PageNumber, request.PageSize, request.SortExpression, out totalCount)
+                    : messages.SearchMessageCollecitonByFolderId(owner, request.FolderId, request.SearchText, request.PageNumber, request.PageSize, request.SortExpression, out totalCount);
+                return new GetMessagesResponse { Messages = links.Select(ToMessage).ToArray(), TotalCount = totalCount };
+            }
+        }
+
+        public GetMessageResponse GetMessage(GetMessageRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                MessageFolderEntity link = new MessageRepository(adapter).GetMessageById(Caller(adapter), request.Id, request.MarkAsRead);
+                if (link.IsNew)
+                    throw Refusal(string.Format("The message {0} was not found.", request.Id));
+                return new GetMessageResponse { Message = ToMessage(link) };
+            }
+        }
+
+        public DeleteMessagesResponse DeleteMessages(DeleteMessagesRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity owner = Caller(adapter);
+                var messages = new MessageRepository(adapter);
+                FolderTemporalEntity trash = new FolderRepository(adapter).GetFolderByName(owner, "Trash");
+                var toTrash = new EntityCollection<MessageFolderEntity>();
+                try
+                {
+                    foreach (MessageFolderEntity link in messages.GetMessaFolderCollectionByIds(owner, request.Ids))
+                    {
+                        if (link.FolderId == trash.FolderId)
+                            messages.DeleteMessageFolder(owner, link);
+                        else
+                        {
+                            link.FolderId = trash.FolderId;
+                            toTrash.Add(link);
+                        }
+                    }
+                }
+                catch (ApplicationException ex)
+                {
+                    throw Refusal(ex.Message);
+                }
+                messages.UpdateMessageCollection(toTrash);
+                return new DeleteMessagesResponse();
+            }
+        }
+
+        public MoveMessagesResponse MoveMessages(MoveMessagesRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity owner = Caller(adapter);
+                var messages = new MessageRepository(adapter);
+                FolderTemporalEntity target = new FolderRepository(adapter).GetFolderById(owner, request.FolderId);
+                if (target.IsNew)
+                    throw Refusal(string.Format("The folder {0} was not found.", request.FolderId));
+                EntityCollection<MessageFolderEntity> links = messages.GetMessaFolderCollectionByIds(owner, request.Ids);
+                foreach (MessageFolderEntity link in links)
+                    link.FolderId = target.FolderId;
+                messages.UpdateMessageCollection(links);
+                return new MoveMessagesResponse();
+            }
+        }
+
+        public MarkAttachmentOpenedResponse MarkAttachmentOpened(MarkAttachmentOpenedRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                new MessageRepository(adapter).MarkAttachmentAsOpened(Caller(adapter), request.AttachmentId);
+                return new MarkAttachmentOpenedResponse();
+            }
+        }
+
+        public GetDeliveryReportResponse GetDeliveryReport(GetDeliveryReportRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                int totalCount;
+                EntityCollection<DeliveryReportEntity> report;
+                try
+                {
+                    report = new MessageRepository(adapter).GetDeliveryReport(Caller(adapter), request.MessageId, request.PageNumber, request.PageSize, out totalCount);
+                }
+                catch (ApplicationException ex)
+                {
+                    throw Refusal(ex.Message);
+                }
+                return new GetDeliveryReportResponse { Entries = report.Select(ToDeliveryReportEntry).ToArray(), TotalCount = totalCount };
             }
         }
 
@@ -99,6 +267,79 @@ namespace SOLRAZO.EasyBox.Service
             if (index < 0)
                 throw Refusal(string.Format("The call has no {0} header.", name));
             return headers.GetHeader<string>(index);
+        }
+
+        private static Folder ToFolder(FolderTemporalEntity folder, int unreadCount)
+        {
+            return new Folder
+            {
+                Id = folder.FolderId,
+                Name = folder.Name,
+                Description = folder.Description,
+                CanDelete = folder.CanDelete,
+                Version = folder.Version,
+                UnreadCount = unreadCount
+            };
+        }
+
+        private static Message ToMessage(MessageFolderEntity link)
+        {
+            MessageEntity message = link.Message;
+            return new Message
+            {
+                Id = link.Id,
+                MessageId = message.Id,
+                From = ToUser(message.Sender),
+                Date = message.LastModified,
+                IsImportant = message.IsImportant,
+                HasRead = link.HasRead,
+                Subject = message.Subject,
+                Body = message.Body,
+                Attachments = message.Attachments.Select(ToAttachment).ToArray(),
+                To = ToPrincipals(message, "TO"),
+                Cc = ToPrincipals(message, "CC"),
+                Bcc = ToPrincipals(message, "BCC")
+            };
+        }
+
+        /// <summary>The message's recipients of one type: TO, CC or BCC.</summary>
+        private static Principal[] ToPrincipals(MessageEntity message, string typeId)
+        {
+            return message.MessageRecipientTypes.Where(type => type.TypeId == typeId)
+                .SelectMany(type => type.MessageRecipients)
+                .Select(recipient => ToPrincipal(recipient.Principal))
+                .ToArray();
+        }
+
+        private static Principal ToPrincipal(PrincipalEntity principal)
+        {
+            UserEntity user = principal as UserEntity;
+            if (user != null)
+                return ToUser(user);
+            return new DistributionList { Id = principal.Id, ClientId = principal.ClientId, IsActive = principal.IsActive };
+        }
+
+        private static SharePointAttachment ToAttachment(MessageSharePointAttachmentEntity attachment)
+        {
+            return new SharePointAttachment
+            {
+                Id = attachment.Id,
+                ItemGuid = attachment.ItemGuid,
+                ListGuid = attachment.ListGuid,
+                WebGuid = attachment.WebGuid,
+                SiteGuid = attachment.SiteGuid,
+                Title = attachment.Title
+            };
+        }
+
+        private static DeliveryReportEntry ToDeliveryReportEntry(DeliveryReportEntity entry)
+        {
+            return new DeliveryReportEntry
+            {
+                Recipient = ToUser(entry.User),
+                AttachmentTitle = entry.AttachmentId == null ? null : entry.MessageSharePointAttachment.Title,
+                Opened = entry.Opened
+            };
         }
 
         private static User ToUser(UserEntity user)

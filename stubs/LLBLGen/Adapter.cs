@@ -393,7 +393,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					}
 					object value = field.IsPrimaryKey && rootKey != null ? rootKey : field.CurrentValue;
 					columns.Add(Quote(GetColumnName(field.FieldInfo)));
-					values.Add(query.Parameter(value, field.DataType));
+					values.Add(query.Parameter(value));
 				}
 				List<IEntityField2> returned = fields.Where(f => f.IsReadOnly).ToList();
 				string sql = "INSERT INTO " + Quote(GetTableName(table)) + (columns.Count == 0 ? " DEFAULT VALUES" : " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", values) + ")")
@@ -429,7 +429,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				}
 				SqlQuery query = new SqlQuery(this);
 				query.AddSingleTable(entity.LLBLGenProEntityName, table);
-				List<string> assignments = changed.Select(f => Quote(GetColumnName(f.FieldInfo)) + " = " + query.Parameter(f.CurrentValue, f.DataType)).ToList();
+				List<string> assignments = changed.Select(f => Quote(GetColumnName(f.FieldInfo)) + " = " + query.Parameter(f.CurrentValue)).ToList();
 				List<IEntityField2> keys = fields.Where(f => f.IsPrimaryKey).ToList();
 				if(assignments.Count == 0)
 				{
@@ -512,6 +512,11 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				return 0;
 			}
+			Array values = Array.CreateInstance(ids[0].GetType(), ids.Count);
+			for(int i = 0; i < ids.Count; i++)
+			{
+				values.SetValue(ids[i], i);
+			}
 			List<string> tables = Descendants(entityName);
 			tables.Reverse();
 			List<string> chain = Chain(entityName);
@@ -524,12 +529,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				{
 					SqlQuery delete = new SqlQuery(this);
 					string column = Quote(GetColumnName(KeyOf(table).FieldInfo));
-					Array values = Array.CreateInstance(ids[0].GetType(), ids.Count);
-					for(int i = 0; i < ids.Count; i++)
-					{
-						values.SetValue(ids[i], i);
-					}
-					deleted = Execute("DELETE FROM " + Quote(GetTableName(table)) + " WHERE " + column + " = ANY(" + delete.Parameter(values, values.GetType()) + ")", delete.Parameters);
+					deleted = Execute("DELETE FROM " + Quote(GetTableName(table)) + " WHERE " + column + " = ANY(" + delete.Parameter(values) + ")", delete.Parameters);
 				}
 				scope.Complete();
 			}

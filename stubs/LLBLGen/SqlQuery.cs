@@ -161,10 +161,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public string KeyFilter(List<IEntityField2> keys)
 		{
-			return string.Join(" AND ", keys.Select(k => Column(k) + " = " + Parameter(k.CurrentValue, k.DataType)));
+			return string.Join(" AND ", keys.Select(k => Column(k) + " = " + Parameter(k.CurrentValue)));
 		}
 
-		public string Parameter(object value, Type type)
+		public string Parameter(object value)
 		{
 			string name = "@p" + _parameters.Count;
 			_parameters.Add(new NpgsqlParameter(name, value ?? DBNull.Value));
@@ -193,7 +193,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				FieldCompareValuePredicate compare = (FieldCompareValuePredicate)predicate;
 				toReturn = compare.Value == null || compare.Value is DBNull
 					? Column(compare.Field) + (compare.Operator == ComparisonOperator.NotEqual ? " IS NOT NULL" : " IS NULL")
-					: Column(compare.Field) + Operator(compare.Operator) + Parameter(compare.Value, compare.Field.DataType);
+					: Column(compare.Field) + Operator(compare.Operator) + Parameter(compare.Value);
 			}
 			else if(predicate is FieldCompareNullPredicate)
 			{
@@ -214,7 +214,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					{
 						values.SetValue(Convert.ChangeType(range.Values[i], type), i);
 					}
-					toReturn = Column(range.Field) + " = ANY(" + Parameter(values, values.GetType()) + ")";
+					toReturn = Column(range.Field) + " = ANY(" + Parameter(values) + ")";
 				}
 			}
 			else if(predicate is FieldCompareExpressionPredicate)
@@ -226,12 +226,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				FieldLikePredicate like = (FieldLikePredicate)predicate;
 				// Case-insensitive, and with no escape character: only % and _ are special, as in the original database.
-				toReturn = Column(like.Field) + " ILIKE " + Parameter(like.Pattern, typeof(string)) + " ESCAPE ''";
+				toReturn = Column(like.Field) + " ILIKE " + Parameter(like.Pattern) + " ESCAPE ''";
 			}
 			else if(predicate is FieldFullTextSearchPredicate)
 			{
 				FieldFullTextSearchPredicate search = (FieldFullTextSearchPredicate)predicate;
-				toReturn = "to_tsvector('english', " + string.Join(" || ' ' || ", search.Fields.Select(f => "coalesce(" + Column(f) + ", '')")) + ") @@ plainto_tsquery('english', " + Parameter(search.Text, typeof(string)) + ")";
+				toReturn = "to_tsvector('english', " + string.Join(" || ' ' || ", search.Fields.Select(f => "coalesce(" + Column(f) + ", '')")) + ") @@ plainto_tsquery('english', " + Parameter(search.Text) + ")";
 			}
 			else
 			{

@@ -124,7 +124,7 @@ namespace SOLRAZO.EasyBox.Tests.Business
                 Assert.Equal(hidden.Id, own.Message.MessageRecipientTypes.Single(t => t.TypeId == "BCC").MessageRecipients.Single().PrincipalId);
 
                 // Only the owner of the folder opens the link.
-                Assert.ThrowsAny<Exception>(() => repository.GetMessageById(hidden, link, true));
+                Assert.True(repository.GetMessageById(hidden, link, true).IsNew);
 
                 int attachment = read.Message.Attachments.Single().Id;
                 repository.MarkAttachmentAsOpened(to, attachment);

@@ -1,43 +1,18 @@
-using System;
 using System.Linq;
 using System.ServiceModel;
-using MessageHeader = System.ServiceModel.Channels.MessageHeader;
 using SOLRAZO.EasyBox.Business.EntityClasses;
 using SOLRAZO.EasyBox.Business.Repository;
 using SOLRAZO.EasyBox.DataProvider;
-using SOLRAZO.EasyBox.Service;
 using SOLRAZO.EasyBox.Service.Contracts;
 using SOLRAZO.EasyBox.Tests.Business;
 using Xunit;
+using static SOLRAZO.EasyBox.Tests.Service.ServiceClient;
 
 namespace SOLRAZO.EasyBox.Tests.Service
 {
     /// <summary>Calls the service the service site hosts, over net.tcp, as the SharePoint side does.</summary>
     public class EasyBoxServiceTests
     {
-        private static TResponse Call<TResponse>(string callerLogin, Func<IEasyBoxService, TResponse> call)
-        {
-            var binding = new NetTcpBinding(SecurityMode.None);
-            using (var factory = new ChannelFactory<IEasyBoxService>(binding, new EndpointAddress("net.tcp://localhost:60439/EasyBoxService.svc")))
-            {
-                IEasyBoxService channel = factory.CreateChannel();
-                HostTransaction.Clear();
-                using (new OperationContextScope((IContextChannel)channel))
-                {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader(CallerHeaders.LoginName, CallerHeaders.Namespace, callerLogin));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader(CallerHeaders.ClientId, CallerHeaders.Namespace, TestDatabase.ClientId.ToString()));
-                    TResponse response = call(channel);
-                    ((IClientChannel)channel).Close();
-                    return response;
-                }
-            }
-        }
-
-        private static string NewLogin(string name)
-        {
-            return "i:0#.w|test\\" + name + Guid.NewGuid().ToString("N");
-        }
-
         [Fact]
         public void ACallerGetsUsersAndFoldersAndSendsAMessage()
         {

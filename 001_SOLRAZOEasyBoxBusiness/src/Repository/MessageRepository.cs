@@ -53,6 +53,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
 
             var messagePath = MessageFolderEntity.PrefetchPathMessage;
             messagePath.SubPath.Add(MessageEntity.PrefetchPathAttachments);
+            messagePath.SubPath.Add(MessageEntity.PrefetchPathSender);
             var recipientsPath = messagePath.SubPath.Add(MessageEntity.PrefetchPathMessageRecipientTypes);
             recipientsPath.SubPath.Add(MessageRecipientTypeEntity.PrefetchPathMessageRecipients,5).SubPath.Add(MessageRecipientEntity.PrefetchPathPrincipal);
             var prefetchPath = new PrefetchPath2((int)EntityType.MessageFolderEntity);
@@ -433,6 +434,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
             filter.Relations.Add(FolderEntity.Relations.FolderTemporalEntityUsingFolderId);
             var messagePath = MessageFolderEntity.PrefetchPathMessage;
             messagePath.SubPath.Add(MessageEntity.PrefetchPathAttachments);
+            messagePath.SubPath.Add(MessageEntity.PrefetchPathSender);
             messagePath.SubPath.Add(MessageEntity.PrefetchPathMessageRecipientTypes).SubPath.Add(
                 MessageRecipientTypeEntity.PrefetchPathMessageRecipients).SubPath.Add(
                     MessageRecipientEntity.PrefetchPathPrincipal);
@@ -463,8 +465,9 @@ namespace SOLRAZO.EasyBox.Business.Repository
             }
 
             // Only the sender and admins see BCC recipients; for everyone else they are cleared in
-            // memory after the fetch. First throws if the message has no BCC type row.
-            if (!user.IsAdmin && user.Id != messageFolder.Message.SenderId)
+            // memory after the fetch. First throws if the message has no BCC type row. A link the
+            // user may not open is not fetched and has no message.
+            if (!messageFolder.IsNew && !user.IsAdmin && user.Id != messageFolder.Message.SenderId)
             {
                 var bccRecipient = messageFolder.Message.MessageRecipientTypes.First(x => x.TypeId == "BCC");
                 bccRecipient.MessageRecipients.Clear();
@@ -540,6 +543,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
 
             var messagePath = MessageFolderEntity.PrefetchPathMessage;
             messagePath.SubPath.Add(MessageEntity.PrefetchPathAttachments);
+            messagePath.SubPath.Add(MessageEntity.PrefetchPathSender);
             var recipientsPath = messagePath.SubPath.Add(MessageEntity.PrefetchPathMessageRecipientTypes);
             recipientsPath.SubPath.Add(MessageRecipientTypeEntity.PrefetchPathMessageRecipients, 5).SubPath.Add(MessageRecipientEntity.PrefetchPathPrincipal);
             var prefetchPath = new PrefetchPath2((int)EntityType.MessageFolderEntity);

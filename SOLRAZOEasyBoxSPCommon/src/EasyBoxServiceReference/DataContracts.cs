@@ -30,6 +30,12 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         public string LoginName { get; set; }
 
         [DataMember]
+        public string CommonName { get; set; }
+
+        [DataMember]
+        public string Email { get; set; }
+
+        [DataMember]
         public bool IsAdmin { get; set; }
     }
 
@@ -47,6 +53,18 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
 
         [DataMember]
         public string Name { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public bool CanDelete { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+
+        [DataMember]
+        public int UnreadCount { get; set; }
     }
 
     [DataContract(Namespace = ContractNamespace.Data)]
@@ -56,10 +74,28 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         public int? Id { get; set; }
 
         [DataMember]
+        public int MessageId { get; set; }
+
+        [DataMember]
+        public User From { get; set; }
+
+        [DataMember]
+        public DateTime Date { get; set; }
+
+        [DataMember]
+        public bool? IsImportant { get; set; }
+
+        [DataMember]
+        public bool HasRead { get; set; }
+
+        [DataMember]
         public string Subject { get; set; }
 
         [DataMember]
         public string Body { get; set; }
+
+        [DataMember]
+        public SharePointAttachment[] Attachments { get; set; }
 
         [DataMember]
         public Principal[] To { get; set; }
@@ -77,6 +113,9 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
     public class SharePointAttachment
     {
         [DataMember]
+        public int Id { get; set; }
+
+        [DataMember]
         public Guid ItemGuid { get; set; }
 
         [DataMember]
@@ -90,6 +129,19 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
 
         [DataMember]
         public string Title { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DeliveryReportEntry
+    {
+        [DataMember]
+        public User Recipient { get; set; }
+
+        [DataMember]
+        public string AttachmentTitle { get; set; }
+
+        [DataMember]
+        public DateTime? Opened { get; set; }
     }
 
     [DataContract(Namespace = ContractNamespace.Data)]
@@ -117,6 +169,9 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
     public class GetFolderRequest
     {
         [DataMember]
+        public int? FolderId { get; set; }
+
+        [DataMember]
         public string FolderName { get; set; }
     }
 
@@ -137,5 +192,149 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
     [DataContract(Namespace = ContractNamespace.Data)]
     public class SendMessageResponse
     {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetFoldersRequest
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetFoldersResponse
+    {
+        [DataMember]
+        public Folder[] Folders { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveFolderRequest
+    {
+        [DataMember]
+        public Folder Folder { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveFolderResponse
+    {
+        [DataMember]
+        public Folder Folder { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class EmptyTrashRequest
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class EmptyTrashResponse
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetMessagesRequest
+    {
+        [DataMember]
+        public int FolderId { get; set; }
+
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetMessagesResponse
+    {
+        [DataMember]
+        public Message[] Messages { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetMessageRequest
+    {
+        [DataMember]
+        public int Id { get; set; }
+
+        [DataMember]
+        public bool MarkAsRead { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetMessageResponse
+    {
+        [DataMember]
+        public Message Message { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DeleteMessagesRequest
+    {
+        [DataMember]
+        public int[] Ids { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DeleteMessagesResponse
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class MoveMessagesRequest
+    {
+        [DataMember]
+        public int[] Ids { get; set; }
+
+        [DataMember]
+        public int FolderId { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class MoveMessagesResponse
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class MarkAttachmentOpenedRequest
+    {
+        [DataMember]
+        public int AttachmentId { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class MarkAttachmentOpenedResponse
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetDeliveryReportRequest
+    {
+        [DataMember]
+        public int MessageId { get; set; }
+
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetDeliveryReportResponse
+    {
+        [DataMember]
+        public DeliveryReportEntry[] Entries { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
     }
 }

@@ -17,5 +17,41 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         SendMessageResponse SendMessage(SendMessageRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetFoldersResponse GetFolders(GetFoldersRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveFolderResponse SaveFolder(SaveFolderRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        EmptyTrashResponse EmptyTrash(EmptyTrashRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetMessagesResponse GetMessages(GetMessagesRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetMessageResponse GetMessage(GetMessageRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        DeleteMessagesResponse DeleteMessages(DeleteMessagesRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        MoveMessagesResponse MoveMessages(MoveMessagesRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        MarkAttachmentOpenedResponse MarkAttachmentOpened(MarkAttachmentOpenedRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetDeliveryReportResponse GetDeliveryReport(GetDeliveryReportRequest request);
     }
 }

@@ -48,19 +48,54 @@ namespace SOLRAZO.EasyBox.Service.Contracts
 
         [DataMember]
         public string Name { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        /// <summary>False for the folders every user gets: Inbox, Sent, Drafts and Trash.</summary>
+        [DataMember]
+        public bool CanDelete { get; set; }
+
+        /// <summary>The stored version of the folder; a rename must send it back unchanged.</summary>
+        [DataMember]
+        public byte[] Version { get; set; }
+
+        [DataMember]
+        public int UnreadCount { get; set; }
     }
 
     [DataContract(Namespace = Namespaces.Data)]
     public class Message
     {
+        /// <summary>The message's link in a folder.</summary>
         [DataMember]
         public int? Id { get; set; }
 
         [DataMember]
-        public string Subject { get; set; }
+        public int MessageId { get; set; }
 
         [DataMember]
+        public User From { get; set; }
+
+        /// <summary>When the message was last modified, in UTC.</summary>
+        [DataMember]
+        public DateTime Date { get; set; }
+
+        [DataMember]
+        public bool? IsImportant { get; set; }
+
+        [DataMember]
+        public bool HasRead { get; set; }
+
+        [DataMember]
+        public string Subject { get; set; }
+
+        /// <summary>Null in lists of messages.</summary>
+        [DataMember]
         public string Body { get; set; }
+
+        [DataMember]
+        public SharePointAttachment[] Attachments { get; set; }
 
         /// <summary>Users by login name, or distribution lists by id.</summary>
         [DataMember]
@@ -71,6 +106,45 @@ namespace SOLRAZO.EasyBox.Service.Contracts
 
         [DataMember]
         public Principal[] Bcc { get; set; }
+    }
+
+    /// <summary>A SharePoint list item attached to a message.</summary>
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SharePointAttachment
+    {
+        [DataMember]
+        public int Id { get; set; }
+
+        [DataMember]
+        public Guid ItemGuid { get; set; }
+
+        [DataMember]
+        public Guid ListGuid { get; set; }
+
+        [DataMember]
+        public Guid WebGuid { get; set; }
+
+        [DataMember]
+        public Guid SiteGuid { get; set; }
+
+        [DataMember]
+        public string Title { get; set; }
+    }
+
+    /// <summary>One recipient's opening of a message, or of one of its attachments.</summary>
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DeliveryReportEntry
+    {
+        [DataMember]
+        public User Recipient { get; set; }
+
+        /// <summary>Null for the message itself.</summary>
+        [DataMember]
+        public string AttachmentTitle { get; set; }
+
+        /// <summary>When it was first opened, in UTC; null while unopened.</summary>
+        [DataMember]
+        public DateTime? Opened { get; set; }
     }
 
     /// <summary>Why a request was refused.</summary>

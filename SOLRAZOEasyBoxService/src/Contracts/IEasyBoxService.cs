@@ -18,10 +18,55 @@ namespace SOLRAZO.EasyBox.Service.Contracts
         [FaultContract(typeof(ServiceFault))]
         GetUserResponse GetUser(GetUserRequest request);
 
-        /// <summary>The caller's current folder with the name given.</summary>
+        /// <summary>The caller's current folders, sorted by name, with their unread counts.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetFoldersResponse GetFolders(GetFoldersRequest request);
+
+        /// <summary>The caller's current folder with the id given, else with the name given.</summary>
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         GetFolderResponse GetFolder(GetFolderRequest request);
+
+        /// <summary>Creates a folder of the caller (Id 0) or renames one of the caller's own folders.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveFolderResponse SaveFolder(SaveFolderRequest request);
+
+        /// <summary>Deletes the caller's messages in the Trash folder for good.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        EmptyTrashResponse EmptyTrash(EmptyTrashRequest request);
+
+        /// <summary>A page of the messages in one of the caller's folders, or of those that match the search text.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetMessagesResponse GetMessages(GetMessagesRequest request);
+
+        /// <summary>The message of one of the caller's links, with its body; marks it read when asked.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetMessageResponse GetMessage(GetMessageRequest request);
+
+        /// <summary>Moves the caller's links to the Trash folder; those already there are deleted for good.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        DeleteMessagesResponse DeleteMessages(DeleteMessagesRequest request);
+
+        /// <summary>Moves the caller's links to one of the caller's folders.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        MoveMessagesResponse MoveMessages(MoveMessagesRequest request);
+
+        /// <summary>Records the caller's first opening of an attachment in the delivery report.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        MarkAttachmentOpenedResponse MarkAttachmentOpened(MarkAttachmentOpenedRequest request);
+
+        /// <summary>A page of who opened a message the caller sent, and its attachments; for the sender or an admin.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetDeliveryReportResponse GetDeliveryReport(GetDeliveryReportRequest request);
 
         /// <summary>Stores the message, links it to the sender's Sent folder and delivers it to the recipients' inboxes.</summary>
         [OperationContract]

@@ -19,6 +19,10 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     [DataContract(Namespace = Namespaces.Data)]
     public class GetFolderRequest
     {
+        /// <summary>When set, the folder is found by its id instead of by <see cref="FolderName"/>.</summary>
+        [DataMember]
+        public int? FolderId { get; set; }
+
         [DataMember]
         public string FolderName { get; set; }
     }
@@ -40,5 +44,156 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     [DataContract(Namespace = Namespaces.Data)]
     public class SendMessageResponse
     {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetFoldersRequest
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetFoldersResponse
+    {
+        [DataMember]
+        public Folder[] Folders { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveFolderRequest
+    {
+        /// <summary>Id 0 creates a folder; any other renames that folder, with the Version it was read with.</summary>
+        [DataMember]
+        public Folder Folder { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveFolderResponse
+    {
+        [DataMember]
+        public Folder Folder { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class EmptyTrashRequest
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class EmptyTrashResponse
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetMessagesRequest
+    {
+        [DataMember]
+        public int FolderId { get; set; }
+
+        /// <summary>From 1.</summary>
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        /// <summary>A field with " ASC", as "Subject ASC", or without it for descending; null leaves the order open.</summary>
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetMessagesResponse
+    {
+        [DataMember]
+        public Message[] Messages { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetMessageRequest
+    {
+        /// <summary>The message's link in a folder.</summary>
+        [DataMember]
+        public int Id { get; set; }
+
+        [DataMember]
+        public bool MarkAsRead { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetMessageResponse
+    {
+        [DataMember]
+        public Message Message { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DeleteMessagesRequest
+    {
+        /// <summary>The messages' links in folders.</summary>
+        [DataMember]
+        public int[] Ids { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DeleteMessagesResponse
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class MoveMessagesRequest
+    {
+        /// <summary>The messages' links in folders.</summary>
+        [DataMember]
+        public int[] Ids { get; set; }
+
+        [DataMember]
+        public int FolderId { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class MoveMessagesResponse
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class MarkAttachmentOpenedRequest
+    {
+        [DataMember]
+        public int AttachmentId { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class MarkAttachmentOpenedResponse
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetDeliveryReportRequest
+    {
+        [DataMember]
+        public int MessageId { get; set; }
+
+        /// <summary>From 1.</summary>
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetDeliveryReportResponse
+    {
+        [DataMember]
+        public DeliveryReportEntry[] Entries { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
     }
 }

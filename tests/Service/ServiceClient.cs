@@ -1,0 +1,41 @@
+using System;
+using System.ServiceModel;
+using MessageHeader = System.ServiceModel.Channels.MessageHeader;
+using SOLRAZO.EasyBox.Service;
+using SOLRAZO.EasyBox.Service.Contracts;
+using SOLRAZO.EasyBox.Tests.Business;
+
+namespace SOLRAZO.EasyBox.Tests.Service
+{
+    /// <summary>Calls the service the service site hosts, over net.tcp, as the SharePoint side does.</summary>
+    public static class ServiceClient
+    {
+        /// <summary>
+        /// Calls the service as the caller given. Not to be nested: a call made inside the function given, before it calls the
+        /// service, does not return under Mono.
+        /// </summary>
+        public static TResponse Call<TResponse>(string callerLogin, Func<IEasyBoxService, TResponse> call)
+        {
+            var binding = new NetTcpBinding(SecurityMode.None);
+            using (var factory = new ChannelFactory<IEasyBoxService>(binding, new EndpointAddress("net.tcp://localhost:60439/EasyBoxService.svc")))
+            {
+                IEasyBoxService channel = factory.CreateChannel();
+                HostTransaction.Clear();
+                using (new OperationContextScope((IContextChannel)channel))
+                {
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader(CallerHeaders.LoginName, CallerHeaders.Namespace, callerLogin));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader(CallerHeaders.ClientId, CallerHeaders.Namespace, TestDatabase.ClientId.ToString()));
+                    TResponse response = call(channel);
+                    ((IClientChannel)channel).Close();
+                    return response;
+                }
+            }
+        }
+
+        /// <summary>A login no other test uses: the service keeps a user for 60 seconds once it has looked it up.</summary>
+        public static string NewLogin(string name)
+        {
+            return "i:0#.w|test\\" + name + Guid.NewGuid().ToString("N");
+        }
+    }
+}
