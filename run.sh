@@ -1,6 +1,8 @@
 #!/usr/bin/env bash
 # The project's commands: install, build, test, and the starts. See README.md.
 set -e
+# The servers started here run on after this script: they must not hold descriptors the caller has open (a lock file, say).
+for fd in 3 4 5 6 7 8 9; do eval "exec $fd>&-"; done
 root=$(cd "$(dirname "$0")" && pwd)
 # The client of the seeded database, named by the SharePoint side's EasyBoxClientId.
 client_id=a7c3e0d2-5b1f-4c8e-9d6a-3f2b1e0c9d84
@@ -102,16 +104,22 @@ sharepoint_site() {
     local site="$state/sharepoint-site" src="$root/003_SOLRAZOEasyBoxSP2010/src"
     stop sharepoint 8081
     rm -rf "$site"
-    mkdir -p "$site/_layouts"
+    mkdir -p "$site/_layouts/1033" "$site/_layouts/Images" "$site/_layouts/Styles" "$site/_controltemplates"
     ln -s "$src/EasyPages" "$site/EasyPages"
     ln -s "$src/Redirect.aspx" "$site/Redirect.aspx"
     ln -s "$src/bin" "$site/bin"
     ln -s "$root/stubs/SharePoint/Layouts/sp.ui.dialog.js" "$site/_layouts/sp.ui.dialog.js"
+    ln -s "$root/SOLRAZOEasyBoxSPCommon/src/ControlTemplates" "$site/_controltemplates/SOLRAZO.EasyBox.SPCommon"
+    ln -s "$root/SOLRAZOEasyBoxSPCommon/src/Layouts" "$site/_layouts/1033/SOLRAZO.EasyBox.SPCommon"
+    ln -s "$root/SOLRAZOEasyBoxSPCommon/src/Layouts/Images" "$site/_layouts/Images/SOLRAZO.EasyBox.SPCommon"
+    ln -s "$src/Layouts/Styles" "$site/_layouts/Styles/SOLRAZO.EasyBox.SP2010"
     cp "$src/Web.config" "$site/Web.config"
     export EASYBOX_SHAREPOINT_SITE="$site"
     host_example activate Configuration
     sed -i "s/00000000-0000-0000-0000-000000000000/$client_id/" "$site/Web.config"
     serve sharepoint 8081 "$site"
+    # The first request compiles the pages and reads the client configuration.
+    curl -s -m 120 -o /dev/null "http://127.0.0.1:8081/EasyPages/Error.aspx"
 }
 
 host_example() {

@@ -17,13 +17,25 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         /// <summary>The caller outside a SharePoint request (a workflow), as SharePoint names its system account.</summary>
         private const string SystemAccount = "SHAREPOINT\\system";
 
-        private readonly ChannelFactory<IEasyBoxService> _factory = new ChannelFactory<IEasyBoxService>(EndpointName);
+        /// <summary>Mono reads the client configuration with no guard against concurrent readers: factories and channels are made one at a time.</summary>
+        private static readonly object ConfigurationLock = new object();
+
+        private readonly ChannelFactory<IEasyBoxService> _factory;
         private IEasyBoxService _channel;
+
+        public EasyBoxServiceProxy()
+        {
+            lock (ConfigurationLock)
+                _factory = new ChannelFactory<IEasyBoxService>(EndpointName);
+        }
 
         public TResponse Execute<TResponse>(Func<IEasyBoxService, TResponse> call)
         {
             if (_channel == null)
-                _channel = _factory.CreateChannel();
+            {
+                lock (ConfigurationLock)
+                    _channel = _factory.CreateChannel();
+            }
             using (new OperationContextScope((IContextChannel)_channel))
             {
                 OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("LoginName", HeaderNamespace, CurrentLoginName));
