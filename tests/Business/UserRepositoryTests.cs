@@ -68,8 +68,9 @@ namespace SOLRAZO.EasyBox.Tests.Business
                 Assert.Equal(1000, report.QuotaLimit);
                 Assert.Equal(0, report.QuotaUsed);
 
-                var reports = repository.GetUserReportCollection(TestDatabase.ClientId, 1, 1000, "LoginName ASC", out total);
-                Assert.Contains(reports, r => r.Id == user.Id);
+                var reports = repository.SearchUserReportCollection(TestDatabase.ClientId, "Searchable " + user.Id, 1, 10, "LoginName", out total);
+                Assert.Equal(user.Id, Assert.Single(reports).Id);
+                Assert.True(repository.GetUserReportCollection(TestDatabase.ClientId, 1, 5, "LoginName ASC", out total).Count <= 5);
             }
         }
 
