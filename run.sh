@@ -15,6 +15,9 @@ install() {
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-fastcgi-server4 nginx-light postgresql >/dev/null
     npm install --prefix "$root/002_SOLRAZOEasyBoxServiceApplication/src" --no-audit --no-fund --loglevel=error
+    # The jQuery the web part loads from SPCommon's layouts folder.
+    npm install --prefix "$state/npm" --no-save --no-audit --no-fund --loglevel=error jquery@1.11.1
+    cp "$state/npm/node_modules/jquery/dist/jquery.min.js" "$root/SOLRAZOEasyBoxSPCommon/src/Layouts/jquery-1.11.1.min.js"
 }
 
 psql_admin() {
@@ -107,6 +110,7 @@ sharepoint_site() {
     mkdir -p "$site/_layouts/1033" "$site/_layouts/Images" "$site/_layouts/Styles" "$site/_controltemplates"
     ln -s "$src/EasyPages" "$site/EasyPages"
     ln -s "$src/Redirect.aspx" "$site/Redirect.aspx"
+    ln -s "$src/Default.aspx" "$site/Default.aspx"
     ln -s "$src/bin" "$site/bin"
     ln -s "$root/stubs/SharePoint/Layouts/sp.ui.dialog.js" "$site/_layouts/sp.ui.dialog.js"
     ln -s "$root/SOLRAZOEasyBoxSPCommon/src/ControlTemplates" "$site/_controltemplates/SOLRAZO.EasyBox.SPCommon"

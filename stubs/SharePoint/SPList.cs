@@ -111,6 +111,17 @@ namespace Microsoft.SharePoint
 			return new SPListItem(this, item);
 		}
 
+		/// <exception cref="ArgumentException">The list has no item of that unique id.</exception>
+		public SPListItem GetItemByUniqueId(Guid uniqueId)
+		{
+			ItemData item;
+			lock (FarmData.Sync)
+				item = data.Items.FirstOrDefault(i => i.UniqueId == uniqueId);
+			if (item == null)
+				throw new ArgumentException("Item does not exist: the list \"" + data.Title + "\" has no item " + uniqueId + ".", "uniqueId");
+			return new SPListItem(this, item);
+		}
+
 		/// <summary>Removes the list from its web for the rest of the process.</summary>
 		public void Delete()
 		{
