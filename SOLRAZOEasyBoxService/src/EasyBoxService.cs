@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Transactions;
@@ -7,6 +8,7 @@ using SOLRAZO.EasyBox.Business.HelperClasses;
 using SOLRAZO.EasyBox.Business.Repository;
 using SOLRAZO.EasyBox.DataProvider;
 using SOLRAZO.EasyBox.Service.Contracts;
+using SD.LLBLGen.Pro.ORMSupportClasses;
 
 namespace SOLRAZO.EasyBox.Service
 {
@@ -125,7 +127,11 @@ namespace SOLRAZO.EasyBox.Service
                 MessageFolderEntity link = new MessageRepository(adapter).GetMessageById(Caller(adapter), request.Id, request.MarkAsRead);
                 if (link.IsNew)
                     throw Refusal(string.Format("The message {0} was not found.", request.Id));
-                return new GetMessageResponse { Message = ToMessage(link) };
+                Message message = ToMessage(link);
+                var lists = new DistributionListRepository(adapter);
+                foreach (DistributionList list in message.To.Concat(message.Cc).Concat(message.Bcc).OfType<DistributionList>())
+                    list.Name = lists.GetDistributionListTemporalEntityByDistributionListId(list.Id).Name;
+                return new GetMessageResponse { Message = message };
             }
         }
 
@@ -214,34 +220,117 @@ namespace SOLRAZO.EasyBox.Service
             {
                 UserEntity sender = Caller(adapter);
                 var messages = new MessageRepository(adapter);
-                var users = new UserRepository(adapter);
-                var message = new MessageEntity { SenderId = sender.Id, Subject = request.Message.Subject, Body = request.Message.Body, IsDraft = false };
-                if (!messages.IsQuotaAvailable(sender, message))
+                Message message = request.Message;
+                if (!new[] { message.To, message.Cc, message.Bcc }.Any(principals => principals != null && principals.Length > 0))
+                    throw Refusal("The message has no recipients.");
+                if (!messages.IsQuotaAvailable(sender, (message.Body ?? "").Length))
                     throw Refusal("The message does not fit in the sender's quota.");
 
                 using (var scope = new TransactionScope())
                 {
-                    messages.CreateMessage(message);
-                    messages.CreateRecipientTypes(message);
-                    foreach (MessageRecipientTypeEntity type in message.MessageRecipientTypes)
-                    {
-                        Principal[] principals = type.TypeId == "TO" ? request.Message.To : type.TypeId == "CC" ? request.Message.Cc : request.Message.Bcc;
-                        foreach (Principal principal in principals ?? new Principal[0])
-                        {
-                            User user = principal as User;
-                            int principalId = user == null ? principal.Id : users.GetUserEntity(sender.ClientId, user.LoginName, true).Id;
-                            type.MessageRecipients.Add(new MessageRecipientEntity { PrincipalId = principalId });
-                        }
-                        messages.SaveMessageRecipients(type.MessageRecipients);
-                    }
-                    FolderTemporalEntity sent = new FolderRepository(adapter).GetFolderByName(sender, "Sent");
-                    messages.SaveMessageFolderEntity(new MessageFolderEntity { FolderId = sent.FolderId, MessageId = message.Id, HasRead = true, IsFlagged = false });
+                    MessageFolderEntity link = Store(adapter, sender, message, false, "Sent");
                     string easyPagesUrl = new ConfigurationRepository(adapter).GetGeneralConfiguration(sender.ClientId).DefaultEasyBoxPath;
-                    messages.PropogateMessageToInboxFolders(message.Id, easyPagesUrl);
+                    messages.PropogateMessageToInboxFolders(link.MessageId, easyPagesUrl);
                     scope.Complete();
                 }
                 return new SendMessageResponse();
             }
+        }
+
+        public SaveDraftResponse SaveDraft(SaveDraftRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            using (var scope = new TransactionScope())
+            {
+                MessageFolderEntity link = Store(adapter, Caller(adapter), request.Message, true, "Drafts");
+                scope.Complete();
+                return new SaveDraftResponse { Id = link.Id };
+            }
+        }
+
+        public ResolveRecipientsResponse ResolveRecipients(ResolveRecipientsRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity caller = Caller(adapter);
+                var users = new UserRepository(adapter);
+                int total;
+                EntityCollection<DistributionListEntity> lists = new DistributionListRepository(adapter)
+                    .GetLocalAndGlobalDistributionListsByUser(caller, 1, int.MaxValue, null, out total);
+                var principals = new List<Principal>();
+                var unknownNames = new List<string>();
+                foreach (string name in request.Names ?? new string[0])
+                {
+                    UserEntity user = users.GetUserByFilter(new RelationPredicateBucket(UserFields.ClientId == caller.ClientId & (UserFields.LoginName == name | UserFields.CommonName == name)));
+                    DistributionListEntity list = lists.FirstOrDefault(candidate => candidate.Versions.Any(version => version.Name == name));
+                    if (!user.IsNew)
+                        principals.Add(ToUser(user));
+                    else if (list != null)
+                        principals.Add(new DistributionList { Id = list.Id, ClientId = list.ClientId, IsActive = list.IsActive, Name = name });
+                    else
+                        unknownNames.Add(name);
+                }
+                return new ResolveRecipientsResponse { Principals = principals.ToArray(), UnknownNames = unknownNames.ToArray() };
+            }
+        }
+
+        /// <summary>
+        /// Stores the caller's message, linked to the caller's folder named: a new message, or the caller's draft that the
+        /// message's Id names, saved in place with its recipients and attachments replaced and its link moved to that folder.
+        /// </summary>
+        private static MessageFolderEntity Store(DataAccessAdapter adapter, UserEntity sender, Message message, bool isDraft, string folderName)
+        {
+            var messages = new MessageRepository(adapter);
+            var users = new UserRepository(adapter);
+            var lists = new DistributionListRepository(adapter);
+            MessageFolderEntity link;
+            MessageEntity entity;
+            if (message.Id.HasValue)
+            {
+                link = messages.GetMessageById(sender, message.Id.Value, false);
+                if (link.IsNew || !link.Message.IsDraft || link.Message.SenderId != sender.Id)
+                    throw Refusal(string.Format("The draft {0} was not found.", message.Id));
+                entity = new MessageEntity(link.MessageId);
+                messages.RemoveAllRecipients(entity);
+                messages.RemoveAllAttachments(entity);
+            }
+            else
+            {
+                link = new MessageFolderEntity { HasRead = true, IsFlagged = false };
+                entity = new MessageEntity { SenderId = sender.Id };
+            }
+            entity.Subject = message.Subject;
+            entity.Body = message.Body ?? "";
+            entity.IsImportant = message.IsImportant;
+            entity.IsDraft = isDraft;
+            messages.CreateMessage(entity);
+            if (!message.Id.HasValue)
+                messages.CreateRecipientTypes(entity);
+
+            foreach (MessageRecipientTypeEntity type in entity.MessageRecipientTypes)
+            {
+                Principal[] principals = type.TypeId == "TO" ? message.To : type.TypeId == "CC" ? message.Cc : message.Bcc;
+                foreach (Principal principal in principals ?? new Principal[0])
+                {
+                    User user = principal as User;
+                    if (user == null && lists.GetDistributionListTemporalEntityByDistributionListId(sender, principal.Id).IsNew)
+                        throw Refusal(string.Format("The distribution list {0} is unknown.", principal.Id));
+                    int principalId = user == null ? principal.Id : users.GetUserEntity(sender.ClientId, user.LoginName, true).Id;
+                    type.MessageRecipients.Add(new MessageRecipientEntity { PrincipalId = principalId });
+                }
+                messages.SaveMessageRecipients(type.MessageRecipients);
+            }
+            var attachments = new EntityCollection<MessageSharePointAttachmentEntity>();
+            foreach (SharePointAttachment attachment in message.Attachments ?? new SharePointAttachment[0])
+                attachments.Add(new MessageSharePointAttachmentEntity { MessageId = entity.Id, ItemGuid = attachment.ItemGuid, ListGuid = attachment.ListGuid, WebGuid = attachment.WebGuid, SiteGuid = attachment.SiteGuid, Title = attachment.Title });
+            messages.SaveAttachments(attachments);
+
+            link.FolderId = new FolderRepository(adapter).GetFolderByName(sender, folderName).FolderId;
+            link.MessageId = entity.Id;
+            messages.SaveMessageFolderEntity(link);
+            return link;
         }
 
         private static FaultException<ServiceFault> Refusal(string reason)

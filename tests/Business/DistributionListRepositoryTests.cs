@@ -17,7 +17,7 @@ namespace SOLRAZO.EasyBox.Tests.Business
             return repository.GetDistributionListTypes().Single(t => t.Description == description);
         }
 
-        private static DistributionListEntity Create(DistributionListRepository repository, UserEntity user, string name, string type, string description = null)
+        internal static DistributionListEntity Create(DistributionListRepository repository, UserEntity user, string name, string type, string description = null)
         {
             var list = new DistributionListEntity();
             list.Versions.Add(new DistributionListTemporalEntity { Name = name, Description = description, DistributionListType = Type(repository, type) });

@@ -35,7 +35,7 @@ namespace SOLRAZO.EasyBox.Tests.Service
             return Call(login, s => s.SaveFolder(new SaveFolderRequest { Folder = folder })).Folder;
         }
 
-        private static string Refused<TResponse>(string login, System.Func<IEasyBoxService, TResponse> call)
+        internal static string Refused<TResponse>(string login, System.Func<IEasyBoxService, TResponse> call)
         {
             return Assert.Throws<FaultException<ServiceFault>>(() => { Call(login, call); }).Detail.Message;
         }

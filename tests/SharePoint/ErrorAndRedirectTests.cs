@@ -56,7 +56,7 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
 
     public class RedirectTests
     {
-        private static Guid DocumentsListId()
+        internal static Guid DocumentsListId()
         {
             using (var site = new SPSite(ExampleSite.BaseAddress.ToString()))
             using (var web = site.OpenWeb())

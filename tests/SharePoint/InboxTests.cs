@@ -26,7 +26,7 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
             Call(NewLogin("sender"), s => s.SendMessage(new SendMessageRequest { Message = message }));
         }
 
-        private static Message[] Messages(string login, string folder)
+        internal static Message[] Messages(string login, string folder)
         {
             int folderId = Call(login, s => s.GetFolder(new GetFolderRequest { FolderName = folder })).Folder.Id;
             return Call(login, s => s.GetMessages(new GetMessagesRequest { FolderId = folderId, PageNumber = 1, PageSize = 50 })).Messages;
@@ -133,7 +133,7 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
         }
 
         /// <summary>A browser signed in as one user: it keeps its cookies (the session) and posts the page's form back as __doPostBack does.</summary>
-        private sealed class Browser
+        internal sealed class Browser
         {
             private readonly HttpClient _client;
             private Uri _address;
@@ -141,8 +141,11 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
             public Browser(string path, string signInAs)
             {
                 _client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = ExampleSite.BaseAddress };
-                _address = new Uri(ExampleSite.BaseAddress, path + "?SignInAs=" + Uri.EscapeDataString(signInAs));
-                Page = _client.GetStringAsync(_address).Result;
+                _address = new Uri(ExampleSite.BaseAddress, path + (path.Contains("?") ? "&" : "?") + "SignInAs=" + Uri.EscapeDataString(signInAs));
+                // The address the page came from, after any redirect: its form posts back relative to it.
+                HttpResponseMessage response = _client.GetAsync(_address).Result;
+                _address = response.RequestMessage.RequestUri;
+                Page = response.Content.ReadAsStringAsync().Result;
             }
 
             /// <summary>The page last received.</summary>

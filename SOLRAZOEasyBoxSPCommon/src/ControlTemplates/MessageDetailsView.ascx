@@ -6,6 +6,7 @@
             <SharePoint:ScriptLink ID="DialogScriptLink" runat="server" Name="sp.ui.dialog.js" />
             <asp:Button ID="OpenButton" runat="server" Text="Open" />
             <asp:Button ID="ReportButton" runat="server" Text="Delivery report" />
+            <asp:HyperLink ID="EditLink" runat="server" Text="Edit" />
         </asp:Panel>
         <h2><asp:Label ID="SubjectLabel" runat="server" /></h2>
         <asp:Label ID="ImportantLabel" runat="server" Text="Important" />

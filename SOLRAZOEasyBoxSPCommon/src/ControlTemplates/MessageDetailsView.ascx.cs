@@ -11,7 +11,8 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
 {
     /// <summary>
     /// One message of the signed-in user, read through the service, which marks it read. Its attachments are links: opening one
-    /// records the opening and leads to the SharePoint item. The buttons open the message and its delivery report in dialogs.
+    /// records the opening and leads to the SharePoint item. The buttons open the message and its delivery report in dialogs; in Drafts,
+    /// a link opens the draft in the compose page.
     /// </summary>
     public class MessageDetailsView : UserControl
     {
@@ -21,6 +22,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
         protected Panel DialogButtonsPanel;
         protected Button OpenButton;
         protected Button ReportButton;
+        protected HyperLink EditLink;
         protected Label SubjectLabel;
         protected Label ImportantLabel;
         protected Label FromLabel;
@@ -117,6 +119,11 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             {
                 OpenButton.OnClientClick = DialogScript(Utility.GetFullUrl("/MessageDetail.aspx?Id=" + id), "Message");
                 ReportButton.OnClientClick = DialogScript(Utility.GetFullUrl("/MessageReport.aspx?MessageId=" + message.MessageId), "Delivery report");
+                // A draft opens in the compose page, to be edited and sent.
+                Folder folder = EasyBoxSession.CurrentFolder;
+                EditLink.Visible = folder != null && folder.Name == "Drafts";
+                if (EditLink.Visible)
+                    EditLink.NavigateUrl = Utility.GetFullUrl("/Compose.aspx?Id=" + id);
             }
         }
 

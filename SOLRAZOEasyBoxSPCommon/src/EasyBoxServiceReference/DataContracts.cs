@@ -42,6 +42,8 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
     [DataContract(Namespace = ContractNamespace.Data)]
     public class DistributionList : Principal
     {
+        [DataMember]
+        public string Name { get; set; }
     }
 
     [Serializable]
@@ -192,6 +194,37 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
     [DataContract(Namespace = ContractNamespace.Data)]
     public class SendMessageResponse
     {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveDraftRequest
+    {
+        [DataMember]
+        public Message Message { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveDraftResponse
+    {
+        [DataMember]
+        public int Id { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class ResolveRecipientsRequest
+    {
+        [DataMember]
+        public string[] Names { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class ResolveRecipientsResponse
+    {
+        [DataMember]
+        public Principal[] Principals { get; set; }
+
+        [DataMember]
+        public string[] UnknownNames { get; set; }
     }
 
     [DataContract(Namespace = ContractNamespace.Data)]

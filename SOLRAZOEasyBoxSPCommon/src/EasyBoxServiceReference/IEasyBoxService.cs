@@ -53,5 +53,13 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         GetDeliveryReportResponse GetDeliveryReport(GetDeliveryReportRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveDraftResponse SaveDraft(SaveDraftRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        ResolveRecipientsResponse ResolveRecipients(ResolveRecipientsRequest request);
     }
 }

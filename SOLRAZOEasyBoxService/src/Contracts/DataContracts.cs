@@ -38,6 +38,8 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     [DataContract(Namespace = Namespaces.Data)]
     public class DistributionList : Principal
     {
+        [DataMember]
+        public string Name { get; set; }
     }
 
     [DataContract(Namespace = Namespaces.Data)]

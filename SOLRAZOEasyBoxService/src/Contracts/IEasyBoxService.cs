@@ -68,10 +68,26 @@ namespace SOLRAZO.EasyBox.Service.Contracts
         [FaultContract(typeof(ServiceFault))]
         GetDeliveryReportResponse GetDeliveryReport(GetDeliveryReportRequest request);
 
-        /// <summary>Stores the message, links it to the sender's Sent folder and delivers it to the recipients' inboxes.</summary>
+        /// <summary>
+        /// Stores the message (a draft of the caller's, when its Id names one, is sent in place), links it to the sender's
+        /// Sent folder and delivers it to the recipients' inboxes.
+        /// </summary>
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         SendMessageResponse SendMessage(SendMessageRequest request);
+
+        /// <summary>Keeps the message in the caller's Drafts folder: a new draft, or the draft its Id names, saved in place.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveDraftResponse SaveDraft(SaveDraftRequest request);
+
+        /// <summary>
+        /// Finds each name among the users of the caller's client (login or common name) and the distribution lists the
+        /// caller may use; the names found by neither are returned as unknown.
+        /// </summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        ResolveRecipientsResponse ResolveRecipients(ResolveRecipientsRequest request);
     }
 
     public static class Namespaces

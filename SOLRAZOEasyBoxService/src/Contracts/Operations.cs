@@ -47,6 +47,39 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     }
 
     [DataContract(Namespace = Namespaces.Data)]
+    public class SaveDraftRequest
+    {
+        [DataMember]
+        public Message Message { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveDraftResponse
+    {
+        /// <summary>The draft's link in the Drafts folder.</summary>
+        [DataMember]
+        public int Id { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class ResolveRecipientsRequest
+    {
+        [DataMember]
+        public string[] Names { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class ResolveRecipientsResponse
+    {
+        /// <summary>The principals found, in the order of the names.</summary>
+        [DataMember]
+        public Principal[] Principals { get; set; }
+
+        [DataMember]
+        public string[] UnknownNames { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
     public class GetFoldersRequest
     {
     }
