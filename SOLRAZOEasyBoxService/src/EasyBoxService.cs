@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Transactions;
+using SOLRAZO.EasyBox.Business;
 using SOLRAZO.EasyBox.Business.EntityClasses;
 using SOLRAZO.EasyBox.Business.HelperClasses;
 using SOLRAZO.EasyBox.Business.Repository;
@@ -276,6 +277,83 @@ namespace SOLRAZO.EasyBox.Service
             }
         }
 
+        public GetNotesResponse GetNotes(GetNotesRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity owner = Caller(adapter);
+                var notes = new NoteRepository(adapter);
+                int totalCount;
+                EntityCollection<NoteEntity> page = string.IsNullOrEmpty(request.SearchText)
+                    ? notes.GetNoteCollectionByUser(owner, request.PageNumber, request.PageSize, request.SortExpression, out totalCount)
+                    : notes.SearchNoteCollectionByUser(owner, request.SearchText, request.PageNumber, request.PageSize, request.SortExpression, out totalCount);
+                return new GetNotesResponse { Notes = page.Select(ToNote).ToArray(), TotalCount = totalCount };
+            }
+        }
+
+        public GetNoteResponse GetNote(GetNoteRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+                return new GetNoteResponse { Note = ToNote(OwnNote(adapter, Caller(adapter), request.Id)) };
+        }
+
+        public SaveNoteResponse SaveNote(SaveNoteRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity owner = Caller(adapter);
+                var notes = new NoteRepository(adapter);
+                Note note = request.Note;
+                NoteEntity entity = note.Id.HasValue ? OwnNote(adapter, owner, note.Id.Value) : new NoteEntity();
+                if (note.Id.HasValue && (note.Version == null || !note.Version.SequenceEqual(entity.Version)))
+                    throw Refusal("The note was changed since it was read.");
+                entity.Title = note.Title;
+                entity.Description = note.Description;
+                foreach (SharePointAttachment attachment in note.Attachments ?? new SharePointAttachment[0])
+                    entity.Attachments.Add(new NoteSharePointAttachmentEntity { ItemGuid = attachment.ItemGuid, ListGuid = attachment.ListGuid, WebGuid = attachment.WebGuid, SiteGuid = attachment.SiteGuid, Title = attachment.Title });
+                try
+                {
+                    if (note.Id.HasValue)
+                        notes.UpdateNote(owner, entity);
+                    else
+                        notes.CreateNote(owner, entity);
+                }
+                catch (ApplicationException ex)
+                {
+                    throw Refusal(ex.Message);
+                }
+                return new SaveNoteResponse { Note = ToNote(OwnNote(adapter, owner, entity.Id)) };
+            }
+        }
+
+        public DeleteNotesResponse DeleteNotes(DeleteNotesRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity owner = Caller(adapter);
+                var notes = new NoteRepository(adapter);
+                notes.DeleteNoteCollection(notes.GetNoteCollectionByFilter(new RelationPredicateBucket(
+                    NoteFields.Id == (request.Ids ?? new int[0]).ToList() & NoteFields.OwnerId == owner.Id & NoteFields.IsDeleted == false)));
+                return new DeleteNotesResponse();
+            }
+        }
+
+        /// <summary>The owner's live note with its attachments; refused when there is none with that id.</summary>
+        private static NoteEntity OwnNote(DataAccessAdapter adapter, UserEntity owner, int id)
+        {
+            var prefetchPath = new PrefetchPath2(EntityType.NoteEntity);
+            prefetchPath.Add(NoteEntity.PrefetchPathAttachments);
+            NoteEntity note = new NoteRepository(adapter).GetNoteByFilter(
+                new RelationPredicateBucket(NoteFields.Id == id & NoteFields.OwnerId == owner.Id & NoteFields.IsDeleted == false), prefetchPath);
+            if (note.IsNew)
+                throw Refusal(string.Format("The note {0} was not found.", id));
+            return note;
+        }
+
         /// <summary>
         /// Stores the caller's message, linked to the caller's folder named: a new message, or the caller's draft that the
         /// message's Id names, saved in place with its recipients and attachments replaced and its link moved to that folder.
@@ -408,7 +486,7 @@ namespace SOLRAZO.EasyBox.Service
             return new DistributionList { Id = principal.Id, ClientId = principal.ClientId, IsActive = principal.IsActive };
         }
 
-        private static SharePointAttachment ToAttachment(MessageSharePointAttachmentEntity attachment)
+        private static SharePointAttachment ToAttachment(SharePointAttachmentEntity attachment)
         {
             return new SharePointAttachment
             {
@@ -418,6 +496,19 @@ namespace SOLRAZO.EasyBox.Service
                 WebGuid = attachment.WebGuid,
                 SiteGuid = attachment.SiteGuid,
                 Title = attachment.Title
+            };
+        }
+
+        private static Note ToNote(NoteEntity note)
+        {
+            return new Note
+            {
+                Id = note.Id,
+                Title = note.Title,
+                Description = note.Description,
+                LastModified = note.LastModified,
+                Version = note.Version,
+                Attachments = note.Attachments.Select(ToAttachment).ToArray()
             };
         }
 

@@ -141,11 +141,17 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
             public Browser(string path, string signInAs)
             {
                 _client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = ExampleSite.BaseAddress };
-                _address = new Uri(ExampleSite.BaseAddress, path + (path.Contains("?") ? "&" : "?") + "SignInAs=" + Uri.EscapeDataString(signInAs));
+                Open(path + (path.Contains("?") ? "&" : "?") + "SignInAs=" + Uri.EscapeDataString(signInAs));
+            }
+
+            /// <summary>Opens a page in the same session, as a dialog does.</summary>
+            public string Open(string path)
+            {
                 // The address the page came from, after any redirect: its form posts back relative to it.
-                HttpResponseMessage response = _client.GetAsync(_address).Result;
+                HttpResponseMessage response = _client.GetAsync(new Uri(ExampleSite.BaseAddress, path)).Result;
                 _address = response.RequestMessage.RequestUri;
                 Page = response.Content.ReadAsStringAsync().Result;
+                return Page;
             }
 
             /// <summary>The page last received.</summary>

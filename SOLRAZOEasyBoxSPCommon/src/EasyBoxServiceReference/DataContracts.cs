@@ -109,6 +109,29 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         public Principal[] Bcc { get; set; }
     }
 
+    [Serializable]
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class Note
+    {
+        [DataMember]
+        public int? Id { get; set; }
+
+        [DataMember]
+        public string Title { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public DateTime LastModified { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+
+        [DataMember]
+        public SharePointAttachment[] Attachments { get; set; }
+    }
+
     /// <summary>A SharePoint list item attached to a message or a note.</summary>
     [Serializable]
     [DataContract(Namespace = ContractNamespace.Data)]
@@ -193,6 +216,72 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
 
     [DataContract(Namespace = ContractNamespace.Data)]
     public class SendMessageResponse
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetNotesRequest
+    {
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetNotesResponse
+    {
+        [DataMember]
+        public Note[] Notes { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetNoteRequest
+    {
+        [DataMember]
+        public int Id { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetNoteResponse
+    {
+        [DataMember]
+        public Note Note { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveNoteRequest
+    {
+        [DataMember]
+        public Note Note { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveNoteResponse
+    {
+        [DataMember]
+        public Note Note { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DeleteNotesRequest
+    {
+        [DataMember]
+        public int[] Ids { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DeleteNotesResponse
     {
     }
 

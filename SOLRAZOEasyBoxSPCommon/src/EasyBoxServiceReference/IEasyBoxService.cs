@@ -61,5 +61,21 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         ResolveRecipientsResponse ResolveRecipients(ResolveRecipientsRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetNotesResponse GetNotes(GetNotesRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetNoteResponse GetNote(GetNoteRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveNoteResponse SaveNote(SaveNoteRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        DeleteNotesResponse DeleteNotes(DeleteNotesRequest request);
     }
 }

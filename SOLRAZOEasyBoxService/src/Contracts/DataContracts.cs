@@ -110,6 +110,29 @@ namespace SOLRAZO.EasyBox.Service.Contracts
         public Principal[] Bcc { get; set; }
     }
 
+    /// <summary>A note of its owner, with the SharePoint documents attached to it.</summary>
+    [DataContract(Namespace = Namespaces.Data)]
+    public class Note
+    {
+        [DataMember]
+        public int? Id { get; set; }
+
+        [DataMember]
+        public string Title { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public DateTime LastModified { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+
+        [DataMember]
+        public SharePointAttachment[] Attachments { get; set; }
+    }
+
     /// <summary>A SharePoint list item attached to a message.</summary>
     [DataContract(Namespace = Namespaces.Data)]
     public class SharePointAttachment

@@ -88,6 +88,26 @@ namespace SOLRAZO.EasyBox.Service.Contracts
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         ResolveRecipientsResponse ResolveRecipients(ResolveRecipientsRequest request);
+
+        /// <summary>A page of the caller's notes, or of those that match the search text.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetNotesResponse GetNotes(GetNotesRequest request);
+
+        /// <summary>One of the caller's notes, with its attachments.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetNoteResponse GetNote(GetNoteRequest request);
+
+        /// <summary>Creates a note of the caller (no Id; the title unique among the caller's notes) or updates one, with its attachments.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveNoteResponse SaveNote(SaveNoteRequest request);
+
+        /// <summary>Deletes the caller's notes with the ids given.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        DeleteNotesResponse DeleteNotes(DeleteNotesRequest request);
     }
 
     public static class Namespaces

@@ -47,6 +47,72 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     }
 
     [DataContract(Namespace = Namespaces.Data)]
+    public class GetNotesRequest
+    {
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetNotesResponse
+    {
+        [DataMember]
+        public Note[] Notes { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetNoteRequest
+    {
+        [DataMember]
+        public int Id { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetNoteResponse
+    {
+        [DataMember]
+        public Note Note { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveNoteRequest
+    {
+        [DataMember]
+        public Note Note { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveNoteResponse
+    {
+        [DataMember]
+        public Note Note { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DeleteNotesRequest
+    {
+        [DataMember]
+        public int[] Ids { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DeleteNotesResponse
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
     public class SaveDraftRequest
     {
         [DataMember]
