@@ -264,7 +264,7 @@ namespace SOLRAZO.EasyBox.Service
                 var unknownNames = new List<string>();
                 foreach (string name in request.Names ?? new string[0])
                 {
-                    UserEntity user = users.GetUserByFilter(new RelationPredicateBucket(UserFields.ClientId == caller.ClientId & (UserFields.LoginName == name | UserFields.CommonName == name)));
+                    UserEntity user = UserNamed(users, caller.ClientId, name);
                     DistributionListEntity list = lists.FirstOrDefault(candidate => candidate.Versions.Any(version => version.Name == name));
                     if (!user.IsNew)
                         principals.Add(ToUser(user));
@@ -340,6 +340,175 @@ namespace SOLRAZO.EasyBox.Service
                     NoteFields.Id == (request.Ids ?? new int[0]).ToList() & NoteFields.OwnerId == owner.Id & NoteFields.IsDeleted == false)));
                 return new DeleteNotesResponse();
             }
+        }
+
+        public GetDistributionListsResponse GetDistributionLists(GetDistributionListsRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity caller = Caller(adapter);
+                var lists = new DistributionListRepository(adapter);
+                int totalCount;
+                EntityCollection<DistributionListEntity> page;
+                if (string.IsNullOrEmpty(request.SearchText))
+                    page = request.GlobalOnly
+                        ? lists.GetGlobalDistributionListsByUser(caller.ClientId, request.PageNumber, request.PageSize, request.SortExpression, out totalCount)
+                        : lists.GetLocalAndGlobalDistributionListsByUser(caller, request.PageNumber, request.PageSize, request.SortExpression, out totalCount);
+                else
+                    page = request.GlobalOnly
+                        ? lists.SearchGlobalDistributionListsByClientId(caller.ClientId, request.SearchText, request.PageNumber, request.PageSize, null, request.SortExpression, out totalCount)
+                        : lists.SearchLocalAndGlobalDistributionListsByUser(caller, request.SearchText, request.PageNumber, request.PageSize, null, request.SortExpression, out totalCount);
+                return new GetDistributionListsResponse { DistributionLists = page.Select(list => ToDistributionList(list.Versions[0])).ToArray(), TotalCount = totalCount };
+            }
+        }
+
+        public GetDistributionListResponse GetDistributionList(GetDistributionListRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+                return new GetDistributionListResponse { DistributionList = ToDistributionList(UsableList(adapter, Caller(adapter), request.Id)) };
+        }
+
+        public SaveDistributionListResponse SaveDistributionList(SaveDistributionListRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity caller = Caller(adapter);
+                var lists = new DistributionListRepository(adapter);
+                DistributionList list = request.DistributionList;
+                DistributionListEntity entity;
+                string type = list.Type;
+                if (list.Id != 0)
+                {
+                    DistributionListTemporalEntity current = EditableList(adapter, caller, list.Id);
+                    if (list.Version == null || !list.Version.SequenceEqual(current.Version))
+                        throw Refusal("The distribution list was changed since it was read.");
+                    entity = lists.GetDistributionListEntityByFilter(new RelationPredicateBucket(DistributionListFields.Id == list.Id));
+                    type = type ?? current.DistributionListType.Description;
+                }
+                else
+                    entity = new DistributionListEntity();
+                entity.Versions.Add(new DistributionListTemporalEntity
+                {
+                    Name = list.Name,
+                    Description = list.Description,
+                    DistributionListType = lists.GetDistributionListTypes().Single(candidate => candidate.Description == (type ?? "Local"))
+                });
+                try
+                {
+                    if (list.Id != 0)
+                        lists.UpdateDistributionList(caller, entity);
+                    else
+                        lists.CreateDistributionList(caller, entity);
+                }
+                catch (ApplicationException ex)
+                {
+                    throw Refusal(ex.Message);
+                }
+                return new SaveDistributionListResponse { DistributionList = ToDistributionList(UsableList(adapter, caller, entity.Id)) };
+            }
+        }
+
+        public DeleteDistributionListsResponse DeleteDistributionLists(DeleteDistributionListsRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity caller = Caller(adapter);
+                var versions = new EntityCollection<DistributionListTemporalEntity>();
+                foreach (int id in request.Ids ?? new int[0])
+                    versions.Add(EditableList(adapter, caller, id));
+                new DistributionListRepository(adapter).DeleteDistributionListCollection(versions);
+                return new DeleteDistributionListsResponse();
+            }
+        }
+
+        public GetDistributionListMembersResponse GetDistributionListMembers(GetDistributionListMembersRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                bool isGlobal;
+                int totalCount;
+                EntityCollection<DistributionListMemberEntity> members;
+                try
+                {
+                    members = new DistributionListRepository(adapter).GetDistributionListMemberCollection(Caller(adapter), request.DistributionListId,
+                        request.PageNumber, request.PageSize, request.SortExpression, out isGlobal, out totalCount);
+                }
+                catch (ApplicationException ex)
+                {
+                    throw Refusal(ex.Message);
+                }
+                return new GetDistributionListMembersResponse { Members = members.Select(member => ToUser(member.User)).ToArray(), TotalCount = totalCount };
+            }
+        }
+
+        public AddDistributionListMembersResponse AddDistributionListMembers(AddDistributionListMembersRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity caller = Caller(adapter);
+                EditableList(adapter, caller, request.DistributionListId);
+                var users = new UserRepository(adapter);
+                var members = new EntityCollection<DistributionListMemberEntity>();
+                var unknownNames = new List<string>();
+                foreach (string name in request.Names ?? new string[0])
+                {
+                    UserEntity user = UserNamed(users, caller.ClientId, name);
+                    if (user.IsNew)
+                        unknownNames.Add(name);
+                    else if (!members.Any(member => member.UserId == user.Id))
+                        members.Add(new DistributionListMemberEntity { DistributionListId = request.DistributionListId, UserId = user.Id, ModifiedById = caller.Id });
+                }
+                new DistributionListRepository(adapter).AddDistributionListMembers(members);
+                return new AddDistributionListMembersResponse { UnknownNames = unknownNames.ToArray() };
+            }
+        }
+
+        public RemoveDistributionListMembersResponse RemoveDistributionListMembers(RemoveDistributionListMembersRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                EditableList(adapter, Caller(adapter), request.DistributionListId);
+                var lists = new DistributionListRepository(adapter);
+                lists.DeleteDistributionListMemberCollection(lists.GetDistributionListMemberCollectionByFilter(new RelationPredicateBucket(
+                    DistributionListMemberFields.DistributionListId == request.DistributionListId
+                    & DistributionListMemberFields.UserId == (request.UserIds ?? new int[0]).ToList()
+                    & DistributionListMemberFields.ExpiryDateTime == RepositoryBase.EndOfTime)));
+                return new RemoveDistributionListMembersResponse();
+            }
+        }
+
+        /// <summary>The current version of a list the caller may use: an administrator any, a user his own lists and the Global ones.</summary>
+        private static DistributionListTemporalEntity UsableList(DataAccessAdapter adapter, UserEntity caller, int id)
+        {
+            var lists = new DistributionListRepository(adapter);
+            DistributionListTemporalEntity current = caller.IsAdmin
+                ? lists.GetDistributionListTemporalEntityByDistributionListId(id)
+                : lists.GetDistributionListTemporalEntityByDistributionListId(caller, id);
+            if (current.IsNew)
+                throw Refusal(string.Format("The distribution list {0} was not found.", id));
+            return current;
+        }
+
+        /// <summary>The current version of a list the caller may edit: an administrator any, a user his own Local lists.</summary>
+        private static DistributionListTemporalEntity EditableList(DataAccessAdapter adapter, UserEntity caller, int id)
+        {
+            DistributionListTemporalEntity current = UsableList(adapter, caller, id);
+            if (!caller.IsAdmin && (current.OwnerId != caller.Id || current.DistributionListType.Description == "Global"))
+                throw Refusal("Permission denied.");
+            return current;
+        }
+
+        /// <summary>The user of the client with the login or common name given; a new entity when there is none.</summary>
+        private static UserEntity UserNamed(UserRepository users, Guid clientId, string name)
+        {
+            return users.GetUserByFilter(new RelationPredicateBucket(UserFields.ClientId == clientId & (UserFields.LoginName == name | UserFields.CommonName == name)));
         }
 
         /// <summary>The owner's live note with its attachments; refused when there is none with that id.</summary>
@@ -496,6 +665,19 @@ namespace SOLRAZO.EasyBox.Service
                 WebGuid = attachment.WebGuid,
                 SiteGuid = attachment.SiteGuid,
                 Title = attachment.Title
+            };
+        }
+
+        private static DistributionList ToDistributionList(DistributionListTemporalEntity version)
+        {
+            return new DistributionList
+            {
+                Id = version.DistributionListId,
+                Name = version.Name,
+                Description = version.Description,
+                Type = version.DistributionListType.Description,
+                MemberCount = version.MemberCount ?? 0,
+                Version = version.Version
             };
         }
 

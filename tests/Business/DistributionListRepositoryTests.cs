@@ -25,7 +25,7 @@ namespace SOLRAZO.EasyBox.Tests.Business
             return list;
         }
 
-        private static UserEntity NewAdmin()
+        internal static UserEntity NewAdmin()
         {
             UserEntity admin = TestDatabase.NewUser("admin");
             admin.IsAdmin = true;

@@ -156,25 +156,11 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             NotesGrid.Rebind();
         }
 
-        /// <summary>
-        /// Opens the note dialog in SharePoint's modal dialog once the response reaches the browser; the notes page is loaded anew
-        /// when the dialog closes with OK. The page is requested again rather than reloaded, because a reload would post the form
-        /// that opened the dialog once more.
-        /// </summary>
+        /// <summary>Opens the note dialog for the note given, or for a new one.</summary>
         private void OpenNoteDialog(int? noteId, string title)
         {
             Session[NoteDialogIdKey] = noteId;
-            string script = string.Format(
-                "SP.UI.ModalDialog.showModalDialog({{url: {0}, title: {1}, width: 800, height: 600, dialogReturnValueCallback: function (result) {{ if (result === SP.UI.DialogResult.OK) window.location.href = {2}; }}}});",
-                HttpUtility.JavaScriptStringEncode(Utility.GetFullUrl("/NoteDetail.aspx"), true),
-                HttpUtility.JavaScriptStringEncode(title, true),
-                HttpUtility.JavaScriptStringEncode(Utility.GetFullUrl("/Notes.aspx"), true));
-            RadAjaxManager.GetCurrent(Page).ResponseScripts.Add(script);
-        }
-
-        private static string Decode(string text)
-        {
-            return HttpUtility.HtmlDecode(HttpUtility.HtmlDecode(text));
+            OpenDialog("/NoteDetail.aspx", title);
         }
     }
 }

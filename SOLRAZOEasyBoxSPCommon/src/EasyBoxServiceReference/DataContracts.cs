@@ -44,6 +44,18 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
     {
         [DataMember]
         public string Name { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public string Type { get; set; }
+
+        [DataMember]
+        public int MemberCount { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
     }
 
     [Serializable]
@@ -282,6 +294,133 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
 
     [DataContract(Namespace = ContractNamespace.Data)]
     public class DeleteNotesResponse
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetDistributionListsRequest
+    {
+        [DataMember]
+        public bool GlobalOnly { get; set; }
+
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetDistributionListsResponse
+    {
+        [DataMember]
+        public DistributionList[] DistributionLists { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetDistributionListRequest
+    {
+        [DataMember]
+        public int Id { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetDistributionListResponse
+    {
+        [DataMember]
+        public DistributionList DistributionList { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveDistributionListRequest
+    {
+        [DataMember]
+        public DistributionList DistributionList { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveDistributionListResponse
+    {
+        [DataMember]
+        public DistributionList DistributionList { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DeleteDistributionListsRequest
+    {
+        [DataMember]
+        public int[] Ids { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DeleteDistributionListsResponse
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetDistributionListMembersRequest
+    {
+        [DataMember]
+        public int DistributionListId { get; set; }
+
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetDistributionListMembersResponse
+    {
+        [DataMember]
+        public User[] Members { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class AddDistributionListMembersRequest
+    {
+        [DataMember]
+        public int DistributionListId { get; set; }
+
+        [DataMember]
+        public string[] Names { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class AddDistributionListMembersResponse
+    {
+        [DataMember]
+        public string[] UnknownNames { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class RemoveDistributionListMembersRequest
+    {
+        [DataMember]
+        public int DistributionListId { get; set; }
+
+        [DataMember]
+        public int[] UserIds { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class RemoveDistributionListMembersResponse
     {
     }
 

@@ -77,5 +77,33 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         DeleteNotesResponse DeleteNotes(DeleteNotesRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetDistributionListsResponse GetDistributionLists(GetDistributionListsRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetDistributionListResponse GetDistributionList(GetDistributionListRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveDistributionListResponse SaveDistributionList(SaveDistributionListRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        DeleteDistributionListsResponse DeleteDistributionLists(DeleteDistributionListsRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetDistributionListMembersResponse GetDistributionListMembers(GetDistributionListMembersRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        AddDistributionListMembersResponse AddDistributionListMembers(AddDistributionListMembersRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        RemoveDistributionListMembersResponse RemoveDistributionListMembers(RemoveDistributionListMembersRequest request);
     }
 }

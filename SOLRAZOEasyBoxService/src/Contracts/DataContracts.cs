@@ -40,6 +40,20 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     {
         [DataMember]
         public string Name { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        /// <summary>Local (a user's own) or Global (the client's, kept by administrators).</summary>
+        [DataMember]
+        public string Type { get; set; }
+
+        [DataMember]
+        public int MemberCount { get; set; }
+
+        /// <summary>The stored version of the list; an update must send it back unchanged.</summary>
+        [DataMember]
+        public byte[] Version { get; set; }
     }
 
     [DataContract(Namespace = Namespaces.Data)]

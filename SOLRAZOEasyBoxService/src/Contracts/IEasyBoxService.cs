@@ -108,6 +108,41 @@ namespace SOLRAZO.EasyBox.Service.Contracts
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         DeleteNotesResponse DeleteNotes(DeleteNotesRequest request);
+
+        /// <summary>A page of the distribution lists the caller may use (own Local lists and the client's Global lists), or of the client's Global lists, or of those that match the search text; with their member counts.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetDistributionListsResponse GetDistributionLists(GetDistributionListsRequest request);
+
+        /// <summary>A distribution list the caller may use.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetDistributionListResponse GetDistributionList(GetDistributionListRequest request);
+
+        /// <summary>Creates a list of the caller (no Id: Local, or Global when an administrator asks) or updates one the caller may edit: an administrator any, a user his own Local lists; a name clash is refused.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveDistributionListResponse SaveDistributionList(SaveDistributionListRequest request);
+
+        /// <summary>Deletes the lists with the ids given that the caller may edit.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        DeleteDistributionListsResponse DeleteDistributionLists(DeleteDistributionListsRequest request);
+
+        /// <summary>A page of the current members of a list the caller may use.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetDistributionListMembersResponse GetDistributionListMembers(GetDistributionListMembersRequest request);
+
+        /// <summary>Adds users of the caller's client to a list the caller may edit; a current member is not added twice.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        AddDistributionListMembersResponse AddDistributionListMembers(AddDistributionListMembersRequest request);
+
+        /// <summary>Removes members from a list the caller may edit.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        RemoveDistributionListMembersResponse RemoveDistributionListMembers(RemoveDistributionListMembersRequest request);
     }
 
     public static class Namespaces

@@ -113,6 +113,135 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     }
 
     [DataContract(Namespace = Namespaces.Data)]
+    public class GetDistributionListsRequest
+    {
+        /// <summary>Only the Global lists of the caller's client (the administration tab); else every list the caller may use.</summary>
+        [DataMember]
+        public bool GlobalOnly { get; set; }
+
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetDistributionListsResponse
+    {
+        [DataMember]
+        public DistributionList[] DistributionLists { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetDistributionListRequest
+    {
+        [DataMember]
+        public int Id { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetDistributionListResponse
+    {
+        [DataMember]
+        public DistributionList DistributionList { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveDistributionListRequest
+    {
+        [DataMember]
+        public DistributionList DistributionList { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveDistributionListResponse
+    {
+        [DataMember]
+        public DistributionList DistributionList { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DeleteDistributionListsRequest
+    {
+        [DataMember]
+        public int[] Ids { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DeleteDistributionListsResponse
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetDistributionListMembersRequest
+    {
+        [DataMember]
+        public int DistributionListId { get; set; }
+
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetDistributionListMembersResponse
+    {
+        [DataMember]
+        public User[] Members { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class AddDistributionListMembersRequest
+    {
+        [DataMember]
+        public int DistributionListId { get; set; }
+
+        /// <summary>Login or common names of users of the caller's client.</summary>
+        [DataMember]
+        public string[] Names { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class AddDistributionListMembersResponse
+    {
+        [DataMember]
+        public string[] UnknownNames { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class RemoveDistributionListMembersRequest
+    {
+        [DataMember]
+        public int DistributionListId { get; set; }
+
+        [DataMember]
+        public int[] UserIds { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class RemoveDistributionListMembersResponse
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
     public class SaveDraftRequest
     {
         [DataMember]
