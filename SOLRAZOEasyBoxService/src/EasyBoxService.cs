@@ -26,7 +26,9 @@ namespace SOLRAZO.EasyBox.Service
             HostTransaction.Clear();
             using (var adapter = new DataAccessAdapter())
             {
-                UserEntity user = new UserRepository(adapter).GetUserEntity(CallerClientId(), request.UserLoginName, true);
+                UserEntity user = request.UserId.HasValue
+                    ? ClientUser(adapter, Caller(adapter), request.UserId.Value)
+                    : new UserRepository(adapter).GetUserEntity(CallerClientId(), request.UserLoginName, true);
                 return new GetUserResponse { User = ToUser(user) };
             }
         }
@@ -484,6 +486,275 @@ namespace SOLRAZO.EasyBox.Service
             }
         }
 
+        public GetConfigurationResponse GetConfiguration(GetConfigurationRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                Guid clientId = Administrator(adapter).ClientId;
+                var configurations = new ConfigurationRepository(adapter);
+                return new GetConfigurationResponse
+                {
+                    General = ToGeneralConfiguration(configurations.GetGeneralConfiguration(clientId)),
+                    Quota = ToQuotaConfiguration(configurations.GetQuotaConfiguration(clientId)),
+                    DistributionList = ToDistributionListConfiguration(configurations.GetDistributionListConfiguration(clientId)),
+                    SmtpServer = ToSmtpServerConfiguration(configurations.GetSmtpServerConfiguration(clientId)),
+                    Notification = ToNotificationConfiguration(configurations.GetNotificationConfiguration(clientId))
+                };
+            }
+        }
+
+        public SaveConfigurationResponse SaveConfiguration(SaveConfigurationRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity administrator = Administrator(adapter);
+                Guid clientId = administrator.ClientId;
+                var configurations = new ConfigurationRepository(adapter);
+                if (request.General != null)
+                {
+                    Unchanged(configurations.GetGeneralConfiguration(clientId).Version, request.General.Version, "general configuration");
+                    configurations.UpdateGeneralConfiguration(new GeneralConfigurationEntity
+                    {
+                        ClientId = clientId,
+                        DefaultEasyBoxPath = request.General.DefaultEasyBoxPath,
+                        IsBodyEncryptionEnabled = request.General.IsBodyEncryptionEnabled,
+                        ModifiedById = administrator.Id
+                    });
+                }
+                if (request.Quota != null)
+                {
+                    QuotaConfigurationEntity quota = configurations.GetQuotaConfiguration(clientId);
+                    Unchanged(quota.Version, request.Quota.Version, "quota configuration");
+                    quota.AreUserQuotasEnabled = request.Quota.AreUserQuotasEnabled;
+                    quota.QuotaLimit = request.Quota.QuotaLimit;
+                    quota.ModifiedById = administrator.Id;
+                    configurations.UpdateQuotaConfiguration(quota);
+                }
+                if (request.DistributionList != null)
+                {
+                    DistributionListConfigurationEntity lists = configurations.GetDistributionListConfiguration(clientId);
+                    Unchanged(lists.Version, request.DistributionList.Version, "distribution list configuration");
+                    lists.AreUserDefinedDistributionListsEnabled = request.DistributionList.AreUserDefinedDistributionListsEnabled;
+                    lists.ModifiedById = administrator.Id;
+                    configurations.UpdateDistributionListConfiguration(lists);
+                }
+                if (request.SmtpServer != null)
+                {
+                    SmtpServerConfigurationEntity smtp = configurations.GetSmtpServerConfiguration(clientId);
+                    Unchanged(smtp.Version, request.SmtpServer.Version, "SMTP configuration");
+                    smtp.SmtpServer = request.SmtpServer.SmtpServer;
+                    smtp.Port = request.SmtpServer.Port;
+                    smtp.IsSmtpAuthAnonymous = request.SmtpServer.IsSmtpAuthAnonymous;
+                    smtp.SmtpLogin = request.SmtpServer.SmtpLogin;
+                    smtp.SmtpPassword = request.SmtpServer.SmtpPassword;
+                    smtp.ModifiedById = administrator.Id;
+                    configurations.UpdateSmtpServerConfiguration(smtp);
+                }
+                if (request.Notification != null)
+                {
+                    NotificationConfigurationEntity notification = configurations.GetNotificationConfiguration(clientId);
+                    Unchanged(notification.Version, request.Notification.Version, "notification configuration");
+                    ClientTemplate(adapter, clientId, request.Notification.NotificationTemplateId);
+                    notification.AreNotificationsEnabled = request.Notification.AreNotificationsEnabled;
+                    notification.NotificationFrom = request.Notification.NotificationFrom;
+                    notification.NotificationSubject = request.Notification.NotificationSubject;
+                    notification.NotificationTemplateId = request.Notification.NotificationTemplateId;
+                    notification.ModifiedById = administrator.Id;
+                    configurations.UpdateNotificationConfiguration(notification);
+                }
+                return new SaveConfigurationResponse
+                {
+                    General = ToGeneralConfiguration(configurations.GetGeneralConfiguration(clientId)),
+                    Quota = ToQuotaConfiguration(configurations.GetQuotaConfiguration(clientId)),
+                    DistributionList = ToDistributionListConfiguration(configurations.GetDistributionListConfiguration(clientId)),
+                    SmtpServer = ToSmtpServerConfiguration(configurations.GetSmtpServerConfiguration(clientId)),
+                    Notification = ToNotificationConfiguration(configurations.GetNotificationConfiguration(clientId))
+                };
+            }
+        }
+
+        public GetUsersResponse GetUsers(GetUsersRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                Guid clientId = Administrator(adapter).ClientId;
+                var users = new UserRepository(adapter);
+                int totalCount;
+                EntityCollection<UserEntity> page = string.IsNullOrEmpty(request.SearchText)
+                    ? users.GetUserCollectionByFilter(new RelationPredicateBucket(UserFields.ClientId == clientId), request.PageNumber, request.PageSize, request.SortExpression, out totalCount)
+                    : users.SearchUserCollection(request.SearchText, request.PageNumber, request.PageSize, request.SortExpression, out totalCount);
+                return new GetUsersResponse { Users = page.Select(ToUser).ToArray(), TotalCount = totalCount };
+            }
+        }
+
+        public SaveUserResponse SaveUser(SaveUserRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity caller = Caller(adapter);
+                User user = request.User;
+                UserEntity entity = ClientUser(adapter, caller, user.Id);
+                Unchanged(entity.Version, user.Version, "user");
+                entity.FirstName = user.FirstName;
+                entity.LastName = user.LastName;
+                entity.CommonName = user.CommonName;
+                entity.Email = user.Email;
+                entity.IsNotificationEnabled = user.IsNotificationEnabled;
+                if (caller.IsAdmin)
+                {
+                    entity.IsActive = user.IsActive;
+                    entity.IsAdmin = user.IsAdmin;
+                    entity.QuotaLimit = user.QuotaLimit;
+                }
+                entity.ModifiedById = caller.Id;
+                new UserRepository(adapter).UpdateUser(entity);
+                return new SaveUserResponse { User = ToUser(entity) };
+            }
+        }
+
+        public GetNotificationTemplatesResponse GetNotificationTemplates(GetNotificationTemplatesRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                Guid clientId = Administrator(adapter).ClientId;
+                EntityCollection<NotificationTemplateEntity> templates = new NotificationTemplateRepository(adapter)
+                    .GetNotificationTemplateCollectionByFilter(new RelationPredicateBucket(NotificationTemplateFields.ClientId == clientId));
+                return new GetNotificationTemplatesResponse { NotificationTemplates = templates.OrderBy(template => template.Title).Select(ToNotificationTemplate).ToArray() };
+            }
+        }
+
+        public GetNotificationTemplateResponse GetNotificationTemplate(GetNotificationTemplateRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+                return new GetNotificationTemplateResponse { NotificationTemplate = ToNotificationTemplate(ClientTemplate(adapter, Administrator(adapter).ClientId, request.Id)) };
+        }
+
+        public SaveNotificationTemplateResponse SaveNotificationTemplate(SaveNotificationTemplateRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                Guid clientId = Administrator(adapter).ClientId;
+                var templates = new NotificationTemplateRepository(adapter);
+                NotificationTemplate template = request.NotificationTemplate;
+                NotificationTemplateEntity entity;
+                if (template.Id == 0)
+                    entity = new NotificationTemplateEntity { ClientId = clientId };
+                else
+                {
+                    entity = ClientTemplate(adapter, clientId, template.Id);
+                    if (!entity.CanDelete)
+                        throw Refusal("The notification template cannot be changed.");
+                    Unchanged(entity.Version, template.Version, "notification template");
+                }
+                entity.Title = template.Title;
+                entity.HtmlTemplate = template.HtmlTemplate;
+                if (template.Id == 0)
+                    templates.CreateNotificationTemplate(entity);
+                else
+                    templates.UpdateNotificationTemplate(entity);
+                return new SaveNotificationTemplateResponse { NotificationTemplate = ToNotificationTemplate(templates.GetNotificationTemplateById(entity.Id)) };
+            }
+        }
+
+        public DeleteNotificationTemplatesResponse DeleteNotificationTemplates(DeleteNotificationTemplatesRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                Guid clientId = Administrator(adapter).ClientId;
+                int inUse = new ConfigurationRepository(adapter).GetNotificationConfiguration(clientId).NotificationTemplateId;
+                var deleted = new EntityCollection<NotificationTemplateEntity>();
+                foreach (int id in request.Ids ?? new int[0])
+                {
+                    NotificationTemplateEntity template = ClientTemplate(adapter, clientId, id);
+                    if (!template.CanDelete || template.Id == inUse)
+                        throw Refusal(string.Format("The notification template {0} cannot be deleted.", template.Title));
+                    deleted.Add(template);
+                }
+                new NotificationTemplateRepository(adapter).DeleteNotificationTemplateCollection(deleted);
+                return new DeleteNotificationTemplatesResponse();
+            }
+        }
+
+        public GetUserReportsResponse GetUserReports(GetUserReportsRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                Guid clientId = Administrator(adapter).ClientId;
+                var users = new UserRepository(adapter);
+                int totalCount;
+                EntityCollection<UserReportEntity> page = string.IsNullOrEmpty(request.SearchText)
+                    ? users.GetUserReportCollection(clientId, request.PageNumber, request.PageSize, request.SortExpression, out totalCount)
+                    : users.SearchUserReportCollection(clientId, request.SearchText, request.PageNumber, request.PageSize, request.SortExpression, out totalCount);
+                return new GetUserReportsResponse { Reports = page.Select(ToUserReportEntry).ToArray(), TotalCount = totalCount };
+            }
+        }
+
+        public GetUserReportResponse GetUserReport(GetUserReportRequest request)
+        {
+            HostTransaction.Clear();
+            using (var adapter = new DataAccessAdapter())
+            {
+                UserEntity user = ClientUser(adapter, Administrator(adapter), request.UserId);
+                var users = new UserRepository(adapter);
+                EntityCollection<FolderTemporalEntity> folders = new FolderRepository(adapter).GetFolderCollectionByOwner(user, "Name ASC");
+                FolderReportEntry[] entries = users.GetFolderReportByUser(user.Id, request.From, request.To)
+                    .GroupBy(link => link.FolderId)
+                    .Select(folder => new FolderReportEntry
+                    {
+                        FolderName = folders.Where(version => version.FolderId == folder.Key).Select(version => version.Name).FirstOrDefault() ?? folder.Key.ToString(),
+                        MessageCount = folder.Count(),
+                        Size = folder.Sum(link => link.Size ?? 0)
+                    })
+                    .OrderBy(entry => entry.FolderName)
+                    .ToArray();
+                return new GetUserReportResponse { Report = ToUserReportEntry(users.GetUserReport(user.Id)), Folders = entries };
+            }
+        }
+
+        /// <summary>The caller, when an administrator.</summary>
+        private static UserEntity Administrator(DataAccessAdapter adapter)
+        {
+            UserEntity caller = Caller(adapter);
+            if (!caller.IsAdmin)
+                throw Refusal("Permission denied.");
+            return caller;
+        }
+
+        /// <summary>The user of the caller's client with the id given: for an administrator any, for a user himself.</summary>
+        private static UserEntity ClientUser(DataAccessAdapter adapter, UserEntity caller, int id)
+        {
+            if (!caller.IsAdmin && caller.Id != id)
+                throw Refusal("Permission denied.");
+            UserEntity user = new UserRepository(adapter).GetUserById(id);
+            if (user.IsNew || user.ClientId != caller.ClientId)
+                throw Refusal(string.Format("The user {0} was not found.", id));
+            return user;
+        }
+
+        private static NotificationTemplateEntity ClientTemplate(DataAccessAdapter adapter, Guid clientId, int id)
+        {
+            NotificationTemplateEntity template = new NotificationTemplateRepository(adapter).GetNotificationTemplateById(id);
+            if (template.IsNew || template.ClientId != clientId)
+                throw Refusal(string.Format("The notification template {0} was not found.", id));
+            return template;
+        }
+
+        /// <summary>Refuses a change made to what was read when the stored version has changed since.</summary>
+        private static void Unchanged(byte[] stored, byte[] read, string what)
+        {
+            if (read == null || !read.SequenceEqual(stored))
+                throw Refusal(string.Format("The {0} was changed since it was read.", what));
+        }
+
         /// <summary>The current version of a list the caller may use: an administrator any, a user his own lists and the Global ones.</summary>
         private static DistributionListTemporalEntity UsableList(DataAccessAdapter adapter, UserEntity caller, int id)
         {
@@ -668,6 +939,74 @@ namespace SOLRAZO.EasyBox.Service
             };
         }
 
+        private static GeneralConfiguration ToGeneralConfiguration(GeneralConfigurationEntity general)
+        {
+            return new GeneralConfiguration { DefaultEasyBoxPath = general.DefaultEasyBoxPath, IsBodyEncryptionEnabled = general.IsBodyEncryptionEnabled, Version = general.Version };
+        }
+
+        private static QuotaConfiguration ToQuotaConfiguration(QuotaConfigurationEntity quota)
+        {
+            return new QuotaConfiguration { AreUserQuotasEnabled = quota.AreUserQuotasEnabled, QuotaLimit = quota.QuotaLimit, Version = quota.Version };
+        }
+
+        private static DistributionListConfiguration ToDistributionListConfiguration(DistributionListConfigurationEntity lists)
+        {
+            return new DistributionListConfiguration { AreUserDefinedDistributionListsEnabled = lists.AreUserDefinedDistributionListsEnabled, Version = lists.Version };
+        }
+
+        private static SmtpServerConfiguration ToSmtpServerConfiguration(SmtpServerConfigurationEntity smtp)
+        {
+            return new SmtpServerConfiguration
+            {
+                SmtpServer = smtp.SmtpServer,
+                Port = smtp.Port,
+                IsSmtpAuthAnonymous = smtp.IsSmtpAuthAnonymous,
+                SmtpLogin = smtp.SmtpLogin,
+                SmtpPassword = smtp.SmtpPassword,
+                Version = smtp.Version
+            };
+        }
+
+        private static NotificationConfiguration ToNotificationConfiguration(NotificationConfigurationEntity notification)
+        {
+            return new NotificationConfiguration
+            {
+                AreNotificationsEnabled = notification.AreNotificationsEnabled,
+                NotificationFrom = notification.NotificationFrom,
+                NotificationSubject = notification.NotificationSubject,
+                NotificationTemplateId = notification.NotificationTemplateId,
+                Version = notification.Version
+            };
+        }
+
+        private static NotificationTemplate ToNotificationTemplate(NotificationTemplateEntity template)
+        {
+            return new NotificationTemplate
+            {
+                Id = template.Id,
+                Title = template.Title,
+                HtmlTemplate = template.HtmlTemplate,
+                CanDelete = template.CanDelete,
+                LastModified = template.LastModified,
+                Version = template.Version
+            };
+        }
+
+        private static UserReportEntry ToUserReportEntry(UserReportEntity report)
+        {
+            return new UserReportEntry
+            {
+                UserId = report.Id,
+                LoginName = report.LoginName,
+                CommonName = report.CommonName,
+                MessageReceivedCount = report.MessageReceivedCount ?? 0,
+                MessageSentCount = report.MessageSentCount ?? 0,
+                QuotaLimit = report.QuotaLimit,
+                QuotaUsed = report.QuotaUsed,
+                QuotaPercentage = report.QuotaPercentage
+            };
+        }
+
         private static DistributionList ToDistributionList(DistributionListTemporalEntity version)
         {
             return new DistributionList
@@ -714,7 +1053,13 @@ namespace SOLRAZO.EasyBox.Service
                 LoginName = user.LoginName,
                 CommonName = user.CommonName,
                 Email = user.Email,
-                IsAdmin = user.IsAdmin
+                IsAdmin = user.IsAdmin,
+                FirstName = user.FirstName,
+                LastName = user.LastName,
+                IsNotificationEnabled = user.IsNotificationEnabled,
+                QuotaLimit = user.QuotaLimit,
+                QuotaUsed = user.QuotaUsed,
+                Version = user.Version
             };
         }
     }

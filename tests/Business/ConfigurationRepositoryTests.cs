@@ -8,6 +8,7 @@ using Xunit;
 
 namespace SOLRAZO.EasyBox.Tests.Business
 {
+    [Collection("Client configuration")]
     public class ConfigurationRepositoryTests
     {
         [Fact]

@@ -10,6 +10,8 @@ using Xunit;
 
 namespace SOLRAZO.EasyBox.Tests.Business
 {
+    // With the tests that change the client's configuration: the notices, and the SMTP sink's port one test at a time.
+    [Collection("Client configuration")]
     public class MessageRepositoryTests
     {
         /// <summary>Stores and sends a message the way the service does: message and attachments, the three recipient types and their

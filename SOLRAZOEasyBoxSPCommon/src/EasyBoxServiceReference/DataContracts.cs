@@ -37,6 +37,24 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
 
         [DataMember]
         public bool IsAdmin { get; set; }
+
+        [DataMember]
+        public string FirstName { get; set; }
+
+        [DataMember]
+        public string LastName { get; set; }
+
+        [DataMember]
+        public bool IsNotificationEnabled { get; set; }
+
+        [DataMember]
+        public int? QuotaLimit { get; set; }
+
+        [DataMember]
+        public int? QuotaUsed { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
     }
 
     [DataContract(Namespace = ContractNamespace.Data)]
@@ -193,6 +211,9 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
     {
         [DataMember]
         public string UserLoginName { get; set; }
+
+        [DataMember]
+        public int? UserId { get; set; }
     }
 
     [DataContract(Namespace = ContractNamespace.Data)]
@@ -425,6 +446,209 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
     }
 
     [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetConfigurationRequest
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetConfigurationResponse
+    {
+        [DataMember]
+        public GeneralConfiguration General { get; set; }
+
+        [DataMember]
+        public QuotaConfiguration Quota { get; set; }
+
+        [DataMember]
+        public DistributionListConfiguration DistributionList { get; set; }
+
+        [DataMember]
+        public SmtpServerConfiguration SmtpServer { get; set; }
+
+        [DataMember]
+        public NotificationConfiguration Notification { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveConfigurationRequest
+    {
+        [DataMember]
+        public GeneralConfiguration General { get; set; }
+
+        [DataMember]
+        public QuotaConfiguration Quota { get; set; }
+
+        [DataMember]
+        public DistributionListConfiguration DistributionList { get; set; }
+
+        [DataMember]
+        public SmtpServerConfiguration SmtpServer { get; set; }
+
+        [DataMember]
+        public NotificationConfiguration Notification { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveConfigurationResponse
+    {
+        [DataMember]
+        public GeneralConfiguration General { get; set; }
+
+        [DataMember]
+        public QuotaConfiguration Quota { get; set; }
+
+        [DataMember]
+        public DistributionListConfiguration DistributionList { get; set; }
+
+        [DataMember]
+        public SmtpServerConfiguration SmtpServer { get; set; }
+
+        [DataMember]
+        public NotificationConfiguration Notification { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetUsersRequest
+    {
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetUsersResponse
+    {
+        [DataMember]
+        public User[] Users { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveUserRequest
+    {
+        [DataMember]
+        public User User { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveUserResponse
+    {
+        [DataMember]
+        public User User { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetNotificationTemplatesRequest
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetNotificationTemplatesResponse
+    {
+        [DataMember]
+        public NotificationTemplate[] NotificationTemplates { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetNotificationTemplateRequest
+    {
+        [DataMember]
+        public int Id { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetNotificationTemplateResponse
+    {
+        [DataMember]
+        public NotificationTemplate NotificationTemplate { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveNotificationTemplateRequest
+    {
+        [DataMember]
+        public NotificationTemplate NotificationTemplate { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SaveNotificationTemplateResponse
+    {
+        [DataMember]
+        public NotificationTemplate NotificationTemplate { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DeleteNotificationTemplatesRequest
+    {
+        [DataMember]
+        public int[] Ids { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DeleteNotificationTemplatesResponse
+    {
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetUserReportsRequest
+    {
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetUserReportsResponse
+    {
+        [DataMember]
+        public UserReportEntry[] Reports { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetUserReportRequest
+    {
+        [DataMember]
+        public int UserId { get; set; }
+
+        [DataMember]
+        public DateTime From { get; set; }
+
+        [DataMember]
+        public DateTime To { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GetUserReportResponse
+    {
+        [DataMember]
+        public UserReportEntry Report { get; set; }
+
+        [DataMember]
+        public FolderReportEntry[] Folders { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
     public class SaveDraftRequest
     {
         [DataMember]
@@ -597,5 +821,145 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
 
         [DataMember]
         public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class GeneralConfiguration
+    {
+        [DataMember]
+        public string DefaultEasyBoxPath { get; set; }
+
+        [DataMember]
+        public bool IsBodyEncryptionEnabled { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class QuotaConfiguration
+    {
+        [DataMember]
+        public bool AreUserQuotasEnabled { get; set; }
+
+        [DataMember]
+        public int QuotaLimit { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class DistributionListConfiguration
+    {
+        [DataMember]
+        public bool AreUserDefinedDistributionListsEnabled { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class SmtpServerConfiguration
+    {
+        [DataMember]
+        public string SmtpServer { get; set; }
+
+        [DataMember]
+        public int? Port { get; set; }
+
+        [DataMember]
+        public bool IsSmtpAuthAnonymous { get; set; }
+
+        [DataMember]
+        public string SmtpLogin { get; set; }
+
+        [DataMember]
+        public string SmtpPassword { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class NotificationConfiguration
+    {
+        [DataMember]
+        public bool AreNotificationsEnabled { get; set; }
+
+        [DataMember]
+        public string NotificationFrom { get; set; }
+
+        [DataMember]
+        public string NotificationSubject { get; set; }
+
+        [DataMember]
+        public int NotificationTemplateId { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class NotificationTemplate
+    {
+        [DataMember]
+        public int Id { get; set; }
+
+        [DataMember]
+        public string Title { get; set; }
+
+        [DataMember]
+        public string HtmlTemplate { get; set; }
+
+        [DataMember]
+        public bool CanDelete { get; set; }
+
+        [DataMember]
+        public DateTime LastModified { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class UserReportEntry
+    {
+        [DataMember]
+        public int UserId { get; set; }
+
+        [DataMember]
+        public string LoginName { get; set; }
+
+        [DataMember]
+        public string CommonName { get; set; }
+
+        [DataMember]
+        public int MessageReceivedCount { get; set; }
+
+        [DataMember]
+        public int MessageSentCount { get; set; }
+
+        [DataMember]
+        public int? QuotaLimit { get; set; }
+
+        [DataMember]
+        public int? QuotaUsed { get; set; }
+
+        [DataMember]
+        public double? QuotaPercentage { get; set; }
+    }
+
+    [DataContract(Namespace = ContractNamespace.Data)]
+    public class FolderReportEntry
+    {
+        [DataMember]
+        public string FolderName { get; set; }
+
+        [DataMember]
+        public int MessageCount { get; set; }
+
+        [DataMember]
+        public long Size { get; set; }
     }
 }

@@ -105,5 +105,45 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         RemoveDistributionListMembersResponse RemoveDistributionListMembers(RemoveDistributionListMembersRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetConfigurationResponse GetConfiguration(GetConfigurationRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveConfigurationResponse SaveConfiguration(SaveConfigurationRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetUsersResponse GetUsers(GetUsersRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveUserResponse SaveUser(SaveUserRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetNotificationTemplatesResponse GetNotificationTemplates(GetNotificationTemplatesRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetNotificationTemplateResponse GetNotificationTemplate(GetNotificationTemplateRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveNotificationTemplateResponse SaveNotificationTemplate(SaveNotificationTemplateRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        DeleteNotificationTemplatesResponse DeleteNotificationTemplates(DeleteNotificationTemplatesRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetUserReportsResponse GetUserReports(GetUserReportsRequest request);
+
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetUserReportResponse GetUserReport(GetUserReportRequest request);
     }
 }

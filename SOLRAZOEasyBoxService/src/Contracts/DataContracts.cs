@@ -33,6 +33,26 @@ namespace SOLRAZO.EasyBox.Service.Contracts
 
         [DataMember]
         public bool IsAdmin { get; set; }
+
+        [DataMember]
+        public string FirstName { get; set; }
+
+        [DataMember]
+        public string LastName { get; set; }
+
+        [DataMember]
+        public bool IsNotificationEnabled { get; set; }
+
+        /// <summary>The user's own quota limit; null for the client's.</summary>
+        [DataMember]
+        public int? QuotaLimit { get; set; }
+
+        [DataMember]
+        public int? QuotaUsed { get; set; }
+
+        /// <summary>The stored version of the user; a change must send it back unchanged.</summary>
+        [DataMember]
+        public byte[] Version { get; set; }
     }
 
     [DataContract(Namespace = Namespaces.Data)]
@@ -192,5 +212,152 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     {
         [DataMember]
         public string Message { get; set; }
+    }
+
+    /// <summary>The client's general configuration; each change is kept as a new version.</summary>
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GeneralConfiguration
+    {
+        /// <summary>The address of the EasyBox pages, which the e-mail notices link to.</summary>
+        [DataMember]
+        public string DefaultEasyBoxPath { get; set; }
+
+        [DataMember]
+        public bool IsBodyEncryptionEnabled { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class QuotaConfiguration
+    {
+        [DataMember]
+        public bool AreUserQuotasEnabled { get; set; }
+
+        /// <summary>The bytes a user's messages may take, two per character of a body, unless the user has a limit of his own.</summary>
+        [DataMember]
+        public int QuotaLimit { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DistributionListConfiguration
+    {
+        [DataMember]
+        public bool AreUserDefinedDistributionListsEnabled { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SmtpServerConfiguration
+    {
+        [DataMember]
+        public string SmtpServer { get; set; }
+
+        [DataMember]
+        public int? Port { get; set; }
+
+        [DataMember]
+        public bool IsSmtpAuthAnonymous { get; set; }
+
+        [DataMember]
+        public string SmtpLogin { get; set; }
+
+        [DataMember]
+        public string SmtpPassword { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    /// <summary>The e-mail notice a recipient gets of a new message.</summary>
+    [DataContract(Namespace = Namespaces.Data)]
+    public class NotificationConfiguration
+    {
+        [DataMember]
+        public bool AreNotificationsEnabled { get; set; }
+
+        [DataMember]
+        public string NotificationFrom { get; set; }
+
+        [DataMember]
+        public string NotificationSubject { get; set; }
+
+        [DataMember]
+        public int NotificationTemplateId { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class NotificationTemplate
+    {
+        [DataMember]
+        public int Id { get; set; }
+
+        [DataMember]
+        public string Title { get; set; }
+
+        [DataMember]
+        public string HtmlTemplate { get; set; }
+
+        /// <summary>False for a template that may be neither changed nor deleted.</summary>
+        [DataMember]
+        public bool CanDelete { get; set; }
+
+        [DataMember]
+        public DateTime LastModified { get; set; }
+
+        [DataMember]
+        public byte[] Version { get; set; }
+    }
+
+    /// <summary>One user's messages and quota.</summary>
+    [DataContract(Namespace = Namespaces.Data)]
+    public class UserReportEntry
+    {
+        [DataMember]
+        public int UserId { get; set; }
+
+        [DataMember]
+        public string LoginName { get; set; }
+
+        [DataMember]
+        public string CommonName { get; set; }
+
+        [DataMember]
+        public int MessageReceivedCount { get; set; }
+
+        [DataMember]
+        public int MessageSentCount { get; set; }
+
+        [DataMember]
+        public int? QuotaLimit { get; set; }
+
+        [DataMember]
+        public int? QuotaUsed { get; set; }
+
+        [DataMember]
+        public double? QuotaPercentage { get; set; }
+    }
+
+    /// <summary>The messages one folder held in a period.</summary>
+    [DataContract(Namespace = Namespaces.Data)]
+    public class FolderReportEntry
+    {
+        [DataMember]
+        public string FolderName { get; set; }
+
+        [DataMember]
+        public int MessageCount { get; set; }
+
+        [DataMember]
+        public long Size { get; set; }
     }
 }

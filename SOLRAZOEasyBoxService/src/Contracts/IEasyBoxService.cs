@@ -143,6 +143,56 @@ namespace SOLRAZO.EasyBox.Service.Contracts
         [OperationContract]
         [FaultContract(typeof(ServiceFault))]
         RemoveDistributionListMembersResponse RemoveDistributionListMembers(RemoveDistributionListMembersRequest request);
+
+        /// <summary>The caller's client's current configuration; for administrators.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetConfigurationResponse GetConfiguration(GetConfigurationRequest request);
+
+        /// <summary>Saves each part of the configuration that is set, as its stored version allows; for administrators.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveConfigurationResponse SaveConfiguration(SaveConfigurationRequest request);
+
+        /// <summary>A page of the users of the caller's client, or of those that match the search text; for administrators.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetUsersResponse GetUsers(GetUsersRequest request);
+
+        /// <summary>Saves a user: an administrator any user of the client, a user his own names, e-mail and notices.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveUserResponse SaveUser(SaveUserRequest request);
+
+        /// <summary>The notice templates of the caller's client; for administrators.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetNotificationTemplatesResponse GetNotificationTemplates(GetNotificationTemplatesRequest request);
+
+        /// <summary>One notice template of the caller's client; for administrators.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetNotificationTemplateResponse GetNotificationTemplate(GetNotificationTemplateRequest request);
+
+        /// <summary>Creates a notice template (Id 0) or updates one that may be changed; for administrators.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        SaveNotificationTemplateResponse SaveNotificationTemplate(SaveNotificationTemplateRequest request);
+
+        /// <summary>Deletes notice templates that may be deleted and are not in use; for administrators.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        DeleteNotificationTemplatesResponse DeleteNotificationTemplates(DeleteNotificationTemplatesRequest request);
+
+        /// <summary>A page of the user report of the caller's client, or of the users that match the search text; for administrators.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetUserReportsResponse GetUserReports(GetUserReportsRequest request);
+
+        /// <summary>One user's report, with the messages of each of the user's folders in a period; for administrators.</summary>
+        [OperationContract]
+        [FaultContract(typeof(ServiceFault))]
+        GetUserReportResponse GetUserReport(GetUserReportRequest request);
     }
 
     public static class Namespaces

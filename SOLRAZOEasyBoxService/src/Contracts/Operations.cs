@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace SOLRAZO.EasyBox.Service.Contracts
@@ -7,6 +8,10 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     {
         [DataMember]
         public string UserLoginName { get; set; }
+
+        /// <summary>When set, the user of the caller's client with this id instead, for an administrator or the user himself.</summary>
+        [DataMember]
+        public int? UserId { get; set; }
     }
 
     [DataContract(Namespace = Namespaces.Data)]
@@ -239,6 +244,210 @@ namespace SOLRAZO.EasyBox.Service.Contracts
     [DataContract(Namespace = Namespaces.Data)]
     public class RemoveDistributionListMembersResponse
     {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetConfigurationRequest
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetConfigurationResponse
+    {
+        [DataMember]
+        public GeneralConfiguration General { get; set; }
+
+        [DataMember]
+        public QuotaConfiguration Quota { get; set; }
+
+        [DataMember]
+        public DistributionListConfiguration DistributionList { get; set; }
+
+        [DataMember]
+        public SmtpServerConfiguration SmtpServer { get; set; }
+
+        [DataMember]
+        public NotificationConfiguration Notification { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveConfigurationRequest
+    {
+        /// <summary>Each part that is set is saved.</summary>
+        [DataMember]
+        public GeneralConfiguration General { get; set; }
+
+        [DataMember]
+        public QuotaConfiguration Quota { get; set; }
+
+        [DataMember]
+        public DistributionListConfiguration DistributionList { get; set; }
+
+        [DataMember]
+        public SmtpServerConfiguration SmtpServer { get; set; }
+
+        [DataMember]
+        public NotificationConfiguration Notification { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveConfigurationResponse
+    {
+        [DataMember]
+        public GeneralConfiguration General { get; set; }
+
+        [DataMember]
+        public QuotaConfiguration Quota { get; set; }
+
+        [DataMember]
+        public DistributionListConfiguration DistributionList { get; set; }
+
+        [DataMember]
+        public SmtpServerConfiguration SmtpServer { get; set; }
+
+        [DataMember]
+        public NotificationConfiguration Notification { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetUsersRequest
+    {
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetUsersResponse
+    {
+        [DataMember]
+        public User[] Users { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveUserRequest
+    {
+        [DataMember]
+        public User User { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveUserResponse
+    {
+        [DataMember]
+        public User User { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetNotificationTemplatesRequest
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetNotificationTemplatesResponse
+    {
+        [DataMember]
+        public NotificationTemplate[] NotificationTemplates { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetNotificationTemplateRequest
+    {
+        [DataMember]
+        public int Id { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetNotificationTemplateResponse
+    {
+        [DataMember]
+        public NotificationTemplate NotificationTemplate { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveNotificationTemplateRequest
+    {
+        [DataMember]
+        public NotificationTemplate NotificationTemplate { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class SaveNotificationTemplateResponse
+    {
+        [DataMember]
+        public NotificationTemplate NotificationTemplate { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DeleteNotificationTemplatesRequest
+    {
+        [DataMember]
+        public int[] Ids { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class DeleteNotificationTemplatesResponse
+    {
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetUserReportsRequest
+    {
+        [DataMember]
+        public int PageNumber { get; set; }
+
+        [DataMember]
+        public int PageSize { get; set; }
+
+        [DataMember]
+        public string SortExpression { get; set; }
+
+        [DataMember]
+        public string SearchText { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetUserReportsResponse
+    {
+        [DataMember]
+        public UserReportEntry[] Reports { get; set; }
+
+        [DataMember]
+        public int TotalCount { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetUserReportRequest
+    {
+        [DataMember]
+        public int UserId { get; set; }
+
+        [DataMember]
+        public DateTime From { get; set; }
+
+        [DataMember]
+        public DateTime To { get; set; }
+    }
+
+    [DataContract(Namespace = Namespaces.Data)]
+    public class GetUserReportResponse
+    {
+        [DataMember]
+        public UserReportEntry Report { get; set; }
+
+        [DataMember]
+        public FolderReportEntry[] Folders { get; set; }
     }
 
     [DataContract(Namespace = Namespaces.Data)]

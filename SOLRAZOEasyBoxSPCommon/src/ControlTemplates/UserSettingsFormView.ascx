@@ -1,0 +1,12 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SOLRAZO.EasyBox.SPCommon.ControlTemplates.UserSettingsFormView, SOLRAZO.EasyBox.SPCommon" %>
+<asp:Label ID="RefusalLabel" runat="server" Visible="false" />
+<asp:Label ID="SavedLabel" runat="server" Visible="false" Text="Your settings were saved." />
+<table>
+    <tr><th>Login</th><td><asp:Label ID="LoginNameLabel" runat="server" /></td></tr>
+    <tr><th><asp:Label runat="server" AssociatedControlID="FirstNameTextBox" Text="First name" /></th><td><asp:TextBox ID="FirstNameTextBox" runat="server" MaxLength="50" /></td></tr>
+    <tr><th><asp:Label runat="server" AssociatedControlID="LastNameTextBox" Text="Last name" /></th><td><asp:TextBox ID="LastNameTextBox" runat="server" MaxLength="50" /></td></tr>
+    <tr><th><asp:Label runat="server" AssociatedControlID="CommonNameTextBox" Text="Common name" /></th><td><asp:TextBox ID="CommonNameTextBox" runat="server" MaxLength="100" /></td></tr>
+    <tr><th><asp:Label runat="server" AssociatedControlID="EmailTextBox" Text="E-mail" /></th><td><asp:TextBox ID="EmailTextBox" runat="server" MaxLength="150" /></td></tr>
+</table>
+<asp:CheckBox ID="NotificationCheckBox" runat="server" Text="E-mail notices" />
+<p><asp:Button ID="SaveButton" runat="server" Text="Save" OnClick="SaveButton_Click" /></p>
