@@ -16,7 +16,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
     /// the client added by name (login or common names separated by ';'; the names the service does not know are shown) and the
     /// selected members removed. Anyone else sees the members only.
     /// </summary>
-    public class DistributionListMembersGridView : ServiceUserControl
+    public class DistributionListMembersGridView : GridUserControl
     {
         private const string MemberIdsKey = "MemberIds";
 
@@ -27,19 +27,20 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
         protected Button RemoveButton;
         protected RadGrid MembersGrid;
 
+        /// <summary>The members by login name; the grid has no other sort.</summary>
+        public DistributionListMembersGridView()
+            : base(MemberIdsKey, "LoginName", true)
+        {
+        }
+
+        protected override RadGrid ItemsGrid
+        {
+            get { return MembersGrid; }
+        }
+
         private IDistributionListDetailView List
         {
             get { return (IDistributionListDetailView)Page; }
-        }
-
-        /// <summary>The selected members' ids.</summary>
-        private int[] SelectedIds
-        {
-            get
-            {
-                int[] ids = ViewState[MemberIdsKey] as int[] ?? new int[0];
-                return MembersGrid.SelectedIndexes.Where(index => index < ids.Length).Select(index => ids[index]).ToArray();
-            }
         }
 
         protected void Page_Load(object sender, EventArgs e)
@@ -77,7 +78,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
                     Show(refusal.Detail.Message);
                 }
             }
-            ViewState[MemberIdsKey] = response.Members.Select(m => m.Id).ToArray();
+            RowIds = response.Members.Select(m => m.Id).ToArray();
             MembersGrid.VirtualItemCount = response.TotalCount;
             MembersGrid.DataSource = response.Members.Select(m => new { m.LoginName, m.CommonName, m.Email }).ToList();
         }
@@ -89,7 +90,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
                 DistributionListId = List.DistributionListId.Value,
                 PageNumber = MembersGrid.CurrentPageIndex + 1,
                 PageSize = MembersGrid.PageSize,
-                SortExpression = "LoginName ASC"
+                SortExpression = SortExpression
             };
             return ServiceProxy.Execute(x => x.GetDistributionListMembers(request));
         }
@@ -114,7 +115,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             NamesTextBox.Text = string.Join("; ", unknownNames);
             if (unknownNames.Length > 0)
                 Show("Unknown users: " + string.Join("; ", unknownNames));
-            Rebind();
+            RebindWithoutSelection();
         }
 
         protected void RemoveButton_Click(object sender, EventArgs e)
@@ -132,14 +133,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
                 Show(refusal.Detail.Message);
                 return;
             }
-            Rebind();
-        }
-
-        /// <summary>Loads the page shown anew, with no member selected.</summary>
-        private void Rebind()
-        {
-            MembersGrid.SelectedIndexes.Clear();
-            MembersGrid.Rebind();
+            RebindWithoutSelection();
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
-using System.Web;
 using System.Web.UI.WebControls;
 using SOLRAZO.EasyBox.SPCommon.BaseControls;
 using SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference;
@@ -14,16 +13,13 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
     /// signed-in user may use (his local lists and the client's global ones), in CreateAndFetchGlobalLists mode the client's global
     /// lists. The actions: a new list or the first selected one opened in the list dialog, and the selected lists deleted.
     /// </summary>
-    public class DistributionListsGridView : ServiceUserControl
+    public class DistributionListsGridView : GridUserControl
     {
         /// <summary>The session value the list dialog reads: the list to edit, null for a new one.</summary>
         private const string DialogIdKey = "DistributionListId";
         /// <summary>The session value the list dialog reads: the mode of the grid that opened it.</summary>
         private const string ModeKey = "DistributionListCreateAndFetchMode";
         private const string ListIdsKey = "DistributionListIds";
-        private const string SortFieldKey = "SortField";
-        private const string SortAscendingKey = "SortAscending";
-        private const string SearchTextKey = "SearchText";
 
         protected Panel ActionPanel;
         protected TextBox SearchTextBox;
@@ -31,6 +27,12 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
         protected RadGrid ListsGrid;
 
         private DistributionListManagementMode _mode;
+
+        /// <summary>The lists by name.</summary>
+        public DistributionListsGridView()
+            : base(ListIdsKey, "Name", true)
+        {
+        }
 
         /// <summary>Which lists the grid shows and the dialog creates; kept in the session for the dialog too.</summary>
         public DistributionListManagementMode CreateAndFetchMode
@@ -42,38 +44,9 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             }
         }
 
-        private string SortField
+        protected override RadGrid ItemsGrid
         {
-            get { return ViewState[SortFieldKey] as string ?? "Name"; }
-            set { ViewState[SortFieldKey] = value; }
-        }
-
-        private bool SortAscending
-        {
-            get { return (ViewState[SortAscendingKey] as bool?) ?? true; }
-            set { ViewState[SortAscendingKey] = value; }
-        }
-
-        private string SearchText
-        {
-            get { return ViewState[SearchTextKey] as string; }
-            set { ViewState[SearchTextKey] = value; }
-        }
-
-        /// <summary>The selected lists' ids.</summary>
-        private int[] SelectedIds
-        {
-            get
-            {
-                int[] ids = ViewState[ListIdsKey] as int[] ?? new int[0];
-                return ListsGrid.SelectedIndexes.Where(index => index < ids.Length).Select(index => ids[index]).ToArray();
-            }
-        }
-
-        /// <summary>Shows a message box once the response reaches the browser.</summary>
-        private void Alert(string title, string message)
-        {
-            RadAjaxManager.GetCurrent(Page).ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(title + "\n\n" + message, true) + ");");
+            get { return ListsGrid; }
         }
 
         protected void ListsGrid_NeedDataSource(object sender, GridNeedDataSourceEventArgs e)
@@ -85,7 +58,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
                 ListsGrid.CurrentPageIndex = (response.TotalCount - 1) / ListsGrid.PageSize;
                 response = GetDistributionLists();
             }
-            ViewState[ListIdsKey] = response.DistributionLists.Select(l => l.Id).ToArray();
+            RowIds = response.DistributionLists.Select(l => l.Id).ToArray();
             ListsGrid.VirtualItemCount = response.TotalCount;
             // Stored text is HTML-encoded; the grid encodes the text it shows.
             ListsGrid.DataSource = response.DistributionLists.Select(l => new
@@ -104,17 +77,15 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
                 GlobalOnly = _mode == DistributionListManagementMode.CreateAndFetchGlobalLists,
                 PageNumber = ListsGrid.CurrentPageIndex + 1,
                 PageSize = ListsGrid.PageSize,
-                SortExpression = SortField + (SortAscending ? " ASC" : " DESC"),
+                SortExpression = SortExpression,
                 SearchText = SearchText
             };
             return ServiceProxy.Execute(x => x.GetDistributionLists(request));
         }
 
-        /// <summary>A header sorts by its column, the same header again the other way.</summary>
         protected void ListsGrid_SortCommand(object sender, GridSortCommandEventArgs e)
         {
-            SortAscending = e.SortExpression == SortField ? !SortAscending : true;
-            SortField = e.SortExpression;
+            Sort(e.SortExpression);
         }
 
         protected void ListsToolBar_ButtonClick(object sender, RadToolBarEventArgs e)
@@ -141,27 +112,16 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
                         Alert("Error", refusal.Detail.Message);
                         return;
                     }
-                    Rebind();
+                    RebindWithoutSelection();
                     break;
                 case "Search":
-                    SearchText = SearchTextBox.Text.Trim();
-                    ListsGrid.CurrentPageIndex = 0;
-                    Rebind();
+                    Search(SearchTextBox.Text.Trim());
                     break;
                 case "RemoveSearch":
-                    SearchText = null;
                     SearchTextBox.Text = "";
-                    ListsGrid.CurrentPageIndex = 0;
-                    Rebind();
+                    Search(null);
                     break;
             }
-        }
-
-        /// <summary>Loads the page shown anew, with no list selected.</summary>
-        private void Rebind()
-        {
-            ListsGrid.SelectedIndexes.Clear();
-            ListsGrid.Rebind();
         }
 
         /// <summary>Opens the list dialog for the list given, or for a new one.</summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.ServiceModel;
-using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using SOLRAZO.EasyBox.SPCommon.BaseControls;
@@ -16,13 +15,10 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
     /// The messages of <see cref="EasyBoxSession.CurrentFolder"/>, a page at a time, sorted and searched by the service, with the
     /// actions on the selected messages: delete (to the trash; from the trash for good) and move. Unread messages are bold.
     /// </summary>
-    public partial class MessagesGridView : ServiceUserControl
+    public partial class MessagesGridView : GridUserControl
     {
         private const string CommonScriptUrl = "/_layouts/1033/SOLRAZO.EasyBox.SPCommon/Common.js";
         private const string MessageIdsKey = "MessageIds";
-        private const string SortFieldKey = "SortField";
-        private const string SortAscendingKey = "SortAscending";
-        private const string SearchTextKey = "SearchText";
 
         private ToolBarVisibility? _actionToolbarVisibility;
         private bool _bound;
@@ -30,6 +26,17 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
         public event EventHandler SelectedIndexChanged;
         public event EventHandler MessagesDeleted;
         public event EventHandler MessagesMoved;
+
+        /// <summary>The latest messages first.</summary>
+        public MessagesGridView()
+            : base(MessageIdsKey, "Date", false)
+        {
+        }
+
+        protected override RadGrid ItemsGrid
+        {
+            get { return MessagesGrid; }
+        }
 
         public RadGrid Grid
         {
@@ -67,29 +74,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
         /// <summary>The selected messages, as the grid keeps them: their Id only.</summary>
         public IList<Message> SelectedItems
         {
-            get
-            {
-                int[] ids = ViewState[MessageIdsKey] as int[] ?? new int[0];
-                return MessagesGrid.SelectedIndexes.Where(index => index < ids.Length).Select(index => new Message { Id = ids[index] }).ToList();
-            }
-        }
-
-        private string SortField
-        {
-            get { return ViewState[SortFieldKey] as string ?? "Date"; }
-            set { ViewState[SortFieldKey] = value; }
-        }
-
-        private bool SortAscending
-        {
-            get { return (ViewState[SortAscendingKey] as bool?) ?? false; }
-            set { ViewState[SortAscendingKey] = value; }
-        }
-
-        private string SearchText
-        {
-            get { return ViewState[SearchTextKey] as string; }
-            set { ViewState[SearchTextKey] = value; }
+            get { return SelectedIds.Select(id => new Message { Id = id }).ToList(); }
         }
 
         protected void Page_Load(object sender, EventArgs e)
@@ -109,8 +94,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
         public void Rebind()
         {
             bool hadSelection = MessagesGrid.SelectedIndexes.Count > 0;
-            MessagesGrid.SelectedIndexes.Clear();
-            MessagesGrid.Rebind();
+            RebindWithoutSelection();
             if (hadSelection && SelectedIndexChanged != null)
                 SelectedIndexChanged(this, EventArgs.Empty);
         }
@@ -121,10 +105,10 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             SearchTextBox.Text = "";
         }
 
-        /// <summary>Shows a message box once the response reaches the browser.</summary>
-        public void Alert(string title, string message)
+        /// <summary>Shows a message box once the response reaches the browser (the web part shows its errors so).</summary>
+        public new void Alert(string title, string message)
         {
-            RadAjaxManager.GetCurrent(Page).ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(title + "\n\n" + message, true) + ");");
+            base.Alert(title, message);
         }
 
         protected void MessagesGrid_NeedDataSource(object sender, GridNeedDataSourceEventArgs e)
@@ -142,7 +126,7 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
                     response = GetMessages(folder.Id);
                 }
             }
-            ViewState[MessageIdsKey] = response.Messages.Select(m => m.Id.Value).ToArray();
+            RowIds = response.Messages.Select(m => m.Id.Value).ToArray();
             MessagesGrid.VirtualItemCount = response.TotalCount;
             // Stored text is HTML-encoded; the grid encodes the text it shows.
             MessagesGrid.DataSource = response.Messages.Select(m => new
@@ -169,11 +153,9 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             return ServiceProxy.Execute(x => x.GetMessages(request));
         }
 
-        /// <summary>A header sorts by its column, the same header again the other way.</summary>
         protected void MessagesGrid_SortCommand(object sender, GridSortCommandEventArgs e)
         {
-            SortAscending = e.SortExpression == SortField ? !SortAscending : true;
-            SortField = e.SortExpression;
+            Sort(e.SortExpression);
         }
 
         protected void MessagesGrid_SelectedIndexChanged(object sender, EventArgs e)
@@ -249,11 +231,5 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
                 row.Attributes["onclick"] = "EasyBox.selectRow(this, event);";
             }
         }
-
-        private static string Decode(string text)
-        {
-            return HttpUtility.HtmlDecode(HttpUtility.HtmlDecode(text));
-        }
-
     }
 }

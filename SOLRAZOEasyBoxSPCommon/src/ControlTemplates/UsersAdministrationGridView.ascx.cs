@@ -11,44 +11,24 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
     /// The Users tab of the administration page: the client's users, a page at a time, sorted and searched by the service, the
     /// first selected one opened in the user dialog. A quota limit left empty is the client's.
     /// </summary>
-    public class UsersAdministrationGridView : ServiceUserControl
+    public class UsersAdministrationGridView : GridUserControl
     {
         private const string UserIdsKey = "UserIds";
-        private const string SortFieldKey = "SortField";
-        private const string SortAscendingKey = "SortAscending";
-        private const string SearchTextKey = "SearchText";
 
         protected Panel ActionPanel;
         protected TextBox SearchTextBox;
         protected RadToolBar UsersToolBar;
         protected RadGrid UsersGrid;
 
-        private string SortField
+        /// <summary>The users by login name.</summary>
+        public UsersAdministrationGridView()
+            : base(UserIdsKey, "LoginName", true)
         {
-            get { return ViewState[SortFieldKey] as string ?? "LoginName"; }
-            set { ViewState[SortFieldKey] = value; }
         }
 
-        private bool SortAscending
+        protected override RadGrid ItemsGrid
         {
-            get { return (ViewState[SortAscendingKey] as bool?) ?? true; }
-            set { ViewState[SortAscendingKey] = value; }
-        }
-
-        private string SearchText
-        {
-            get { return ViewState[SearchTextKey] as string; }
-            set { ViewState[SearchTextKey] = value; }
-        }
-
-        /// <summary>The selected users' ids.</summary>
-        private int[] SelectedIds
-        {
-            get
-            {
-                int[] ids = ViewState[UserIdsKey] as int[] ?? new int[0];
-                return UsersGrid.SelectedIndexes.Where(index => index < ids.Length).Select(index => ids[index]).ToArray();
-            }
+            get { return UsersGrid; }
         }
 
         protected void UsersGrid_NeedDataSource(object sender, GridNeedDataSourceEventArgs e)
@@ -57,11 +37,11 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             {
                 PageNumber = UsersGrid.CurrentPageIndex + 1,
                 PageSize = UsersGrid.PageSize,
-                SortExpression = SortField + (SortAscending ? " ASC" : " DESC"),
+                SortExpression = SortExpression,
                 SearchText = SearchText
             };
             GetUsersResponse response = ServiceProxy.Execute(x => x.GetUsers(request));
-            ViewState[UserIdsKey] = response.Users.Select(u => u.Id).ToArray();
+            RowIds = response.Users.Select(u => u.Id).ToArray();
             UsersGrid.VirtualItemCount = response.TotalCount;
             // Names and e-mail addresses are stored as plain text (recipients are resolved by them); the grid encodes the text it shows.
             UsersGrid.DataSource = response.Users.Select(u => new
@@ -76,11 +56,9 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             }).ToList();
         }
 
-        /// <summary>A header sorts by its column, the same header again the other way.</summary>
         protected void UsersGrid_SortCommand(object sender, GridSortCommandEventArgs e)
         {
-            SortAscending = e.SortExpression == SortField ? !SortAscending : true;
-            SortField = e.SortExpression;
+            Sort(e.SortExpression);
         }
 
         protected void UsersToolBar_ButtonClick(object sender, RadToolBarEventArgs e)
@@ -93,24 +71,13 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
                         OpenDialog("/UserDetail.aspx?UserId=" + ids[0], "User");
                     break;
                 case "Search":
-                    SearchText = SearchTextBox.Text.Trim();
-                    UsersGrid.CurrentPageIndex = 0;
-                    Rebind();
+                    Search(SearchTextBox.Text.Trim());
                     break;
                 case "RemoveSearch":
-                    SearchText = null;
                     SearchTextBox.Text = "";
-                    UsersGrid.CurrentPageIndex = 0;
-                    Rebind();
+                    Search(null);
                     break;
             }
-        }
-
-        /// <summary>Loads the page shown anew, with no user selected.</summary>
-        private void Rebind()
-        {
-            UsersGrid.SelectedIndexes.Clear();
-            UsersGrid.Rebind();
         }
     }
 }
