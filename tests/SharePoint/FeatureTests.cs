@@ -9,7 +9,7 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
     /// <summary>The features as the host example activates them, each run in a process of its own, on a copy of the example site's Web.config.</summary>
     public class FeatureTests
     {
-        private static string NewSiteFolder()
+        internal static string NewSiteFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "easybox-site-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -17,7 +17,7 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
             return folder;
         }
 
-        private static XmlDocument WebConfig(string folder)
+        internal static XmlDocument WebConfig(string folder)
         {
             var document = new XmlDocument();
             document.Load(Path.Combine(folder, "Web.config"));
