@@ -52,14 +52,14 @@ namespace SOLRAZO.EasyBox.SP2010 {
             Controls.Add(_container);
 
             HtmlGenericControl commonScript = new HtmlGenericControl("script");
-            commonScript.Attributes.Add("src", "~/_layouts/1033/SOLRAZO.EasyBox.SPCommon/Common.js");
+            commonScript.Attributes.Add("src", ResolveUrl("~/_layouts/1033/SOLRAZO.EasyBox.SPCommon/Common.js"));
             commonScript.Attributes.Add("type", "text/javascript");
             Controls.Add(commonScript);
 
             HtmlGenericControl commonStyle = new HtmlGenericControl("link");
             commonStyle.Attributes.Add("rel", "stylesheet");
             commonStyle.Attributes.Add("type", "text/css");
-            commonStyle.Attributes.Add("href", "~/_layouts/Styles/SOLRAZO.EasyBox.SP2010/easyboxgrid.css");
+            commonStyle.Attributes.Add("href", ResolveUrl("~/_layouts/Styles/SOLRAZO.EasyBox.SP2010/easyboxgrid.css"));
             Controls.Add(commonStyle);
         }
 

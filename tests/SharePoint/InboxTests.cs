@@ -113,6 +113,7 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
             for (int i = 2; i <= 6; i++)
                 Assert.Contains(">Note " + i + "<", page);
             Assert.DoesNotContain(">Note 1<", page);
+            Assert.Contains("href=\"/_layouts/Styles/SOLRAZO.EasyBox.SP2010/easyboxgrid.css\"", page);
         }
 
         [Fact]
