@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Web;
 using Telerik.Web.UI;
 
 namespace SOLRAZO.EasyBox.SPCommon.BaseControls
@@ -90,12 +89,6 @@ namespace SOLRAZO.EasyBox.SPCommon.BaseControls
         {
             ItemsGrid.SelectedIndexes.Clear();
             ItemsGrid.Rebind();
-        }
-
-        /// <summary>Shows a message box once the response reaches the browser.</summary>
-        protected void Alert(string title, string message)
-        {
-            RadAjaxManager.GetCurrent(Page).ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(title + "\n\n" + message, true) + ");");
         }
     }
 }

@@ -40,6 +40,12 @@ namespace SOLRAZO.EasyBox.SPCommon.BaseControls
             RadAjaxManager.GetCurrent(Page).ResponseScripts.Add(script);
         }
 
+        /// <summary>Shows a message box once the response reaches the browser.</summary>
+        protected void Alert(string title, string message)
+        {
+            RadAjaxManager.GetCurrent(Page).ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(title + "\n\n" + message, true) + ");");
+        }
+
         /// <summary>Stored text, encoded on its way in, as plain text.</summary>
         protected static string Decode(string text)
         {

@@ -149,12 +149,6 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             MessageLabel.Visible = true;
         }
 
-        /// <summary>Shows a message box once the response reaches the browser.</summary>
-        private void Alert(string title, string message)
-        {
-            RadAjaxManager.GetCurrent(Page).ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(title + "\n\n" + message, true) + ");");
-        }
-
         /// <summary>Opens the template dialog for the template given, or for a new one.</summary>
         private void OpenTemplateDialog(int? templateId, string title)
         {

@@ -1,9 +1,7 @@
 using System.ServiceModel;
 using System.Web;
-using System.Web.UI;
 using SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference;
 using SOLRAZO.EasyBox.SPCommon.Views;
-using Telerik.Web.UI;
 
 namespace SOLRAZO.EasyBox.SPCommon.Presenters
 {
@@ -36,7 +34,7 @@ namespace SOLRAZO.EasyBox.SPCommon.Presenters
             }
             catch (FaultException<ServiceFault> refusal)
             {
-                Alert(refusal.Detail.Message);
+                DialogResponse.Alert(refusal.Detail.Message);
                 return;
             }
             _view.DistributionListId = list.Id;
@@ -70,13 +68,13 @@ namespace SOLRAZO.EasyBox.SPCommon.Presenters
             catch (FaultException<ServiceFault> refusal)
             {
                 _saveRefused = true;
-                Alert(refusal.Detail.Message);
+                DialogResponse.Alert(refusal.Detail.Message);
                 return;
             }
             _view.Id = saved.Id;
             _view.DistributionListId = saved.Id;
             _view.Version = saved.Version;
-            RadAjaxManager.GetCurrent(CurrentPage).ResponseScripts.Add("window.parent.SP.UI.ModalDialog.commonModalDialogClose(1, null);");
+            DialogResponse.Close();
         }
 
         /// <summary>Opens the members of the list in the same dialog; nothing happens while the list has no id or its save was refused.</summary>
@@ -86,16 +84,6 @@ namespace SOLRAZO.EasyBox.SPCommon.Presenters
                 return;
             _view.Id = _view.DistributionListId;
             HttpContext.Current.Response.Redirect(Utility.GetFullUrl("/DistributionListMembers.aspx"));
-        }
-
-        private static Page CurrentPage
-        {
-            get { return (Page)HttpContext.Current.Handler; }
-        }
-
-        private static void Alert(string message)
-        {
-            RadAjaxManager.GetCurrent(CurrentPage).ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(message, true) + ");");
         }
     }
 }

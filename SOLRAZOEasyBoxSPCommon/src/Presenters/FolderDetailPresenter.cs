@@ -1,8 +1,6 @@
 using System.Web;
-using System.Web.UI;
 using SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference;
 using SOLRAZO.EasyBox.SPCommon.Views;
-using Telerik.Web.UI;
 
 namespace SOLRAZO.EasyBox.SPCommon.Presenters
 {
@@ -41,16 +39,15 @@ namespace SOLRAZO.EasyBox.SPCommon.Presenters
                 Description = HttpUtility.HtmlEncode(_view.Description),
                 Version = _view.Version
             };
-            Page page = (Page)HttpContext.Current.Handler;
             try
             {
                 using (var proxy = new EasyBoxServiceProxy())
                     proxy.Execute(x => x.SaveFolder(new SaveFolderRequest { Folder = folder }));
-                RadAjaxManager.GetCurrent(page).ResponseScripts.Add("window.parent.SP.UI.ModalDialog.commonModalDialogClose(1, null);");
+                DialogResponse.Close();
             }
             catch (System.ServiceModel.FaultException<ServiceFault> refusal)
             {
-                RadAjaxManager.GetCurrent(page).ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(refusal.Detail.Message, true) + ");");
+                DialogResponse.Alert(refusal.Detail.Message);
             }
         }
     }

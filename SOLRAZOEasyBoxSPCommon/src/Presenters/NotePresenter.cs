@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Web;
-using System.Web.UI;
 using SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference;
 using SOLRAZO.EasyBox.SPCommon.Views;
-using Telerik.Web.UI;
 
 namespace SOLRAZO.EasyBox.SPCommon.Presenters
 {
@@ -44,7 +42,7 @@ namespace SOLRAZO.EasyBox.SPCommon.Presenters
             }
             catch (FaultException<ServiceFault> refusal)
             {
-                Alert(refusal.Detail.Message);
+                DialogResponse.Alert(refusal.Detail.Message);
                 return;
             }
             _view.NoteTitle = note.Title;
@@ -74,22 +72,12 @@ namespace SOLRAZO.EasyBox.SPCommon.Presenters
                     saved = proxy.Execute(x => x.SaveNote(new SaveNoteRequest { Note = note })).Note;
                 _view.Id = saved.Id;
                 _view.Version = saved.Version;
-                RadAjaxManager.GetCurrent(CurrentPage).ResponseScripts.Add("window.parent.SP.UI.ModalDialog.commonModalDialogClose(1, null);");
+                DialogResponse.Close();
             }
             catch (FaultException<ServiceFault> refusal)
             {
-                Alert(refusal.Detail.Message);
+                DialogResponse.Alert(refusal.Detail.Message);
             }
-        }
-
-        private static Page CurrentPage
-        {
-            get { return (Page)HttpContext.Current.Handler; }
-        }
-
-        private static void Alert(string message)
-        {
-            RadAjaxManager.GetCurrent(CurrentPage).ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(message, true) + ");");
         }
     }
 }

@@ -1,9 +1,7 @@
 using System.ServiceModel;
 using System.Web;
-using System.Web.UI;
 using SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference;
 using SOLRAZO.EasyBox.SPCommon.Views;
-using Telerik.Web.UI;
 
 namespace SOLRAZO.EasyBox.SPCommon.Presenters
 {
@@ -37,7 +35,7 @@ namespace SOLRAZO.EasyBox.SPCommon.Presenters
             }
             catch (FaultException<ServiceFault> refusal)
             {
-                Alert(refusal.Detail.Message);
+                DialogResponse.Alert(refusal.Detail.Message);
                 return;
             }
             _view.NotificationTitle = template.Title;
@@ -66,22 +64,12 @@ namespace SOLRAZO.EasyBox.SPCommon.Presenters
                     saved = proxy.Execute(x => x.SaveNotificationTemplate(new SaveNotificationTemplateRequest { NotificationTemplate = template })).NotificationTemplate;
                 _view.Id = saved.Id;
                 _view.Version = saved.Version;
-                RadAjaxManager.GetCurrent(CurrentPage).ResponseScripts.Add("window.parent.SP.UI.ModalDialog.commonModalDialogClose(1, null);");
+                DialogResponse.Close();
             }
             catch (FaultException<ServiceFault> refusal)
             {
-                Alert(refusal.Detail.Message);
+                DialogResponse.Alert(refusal.Detail.Message);
             }
-        }
-
-        private static Page CurrentPage
-        {
-            get { return (Page)HttpContext.Current.Handler; }
-        }
-
-        private static void Alert(string message)
-        {
-            RadAjaxManager.GetCurrent(CurrentPage).ResponseScripts.Add("alert(" + HttpUtility.JavaScriptStringEncode(message, true) + ");");
         }
     }
 }
