@@ -310,12 +310,12 @@ namespace SOLRAZO.EasyBox.Service
                 var notes = new NoteRepository(adapter);
                 Note note = request.Note;
                 NoteEntity entity = note.Id.HasValue ? OwnNote(adapter, owner, note.Id.Value) : new NoteEntity();
-                if (note.Id.HasValue && (note.Version == null || !note.Version.SequenceEqual(entity.Version)))
-                    throw Refusal("The note was changed since it was read.");
+                if (note.Id.HasValue)
+                    Unchanged(entity.Version, note.Version, "note");
                 entity.Title = note.Title;
                 entity.Description = note.Description;
                 foreach (SharePointAttachment attachment in note.Attachments ?? new SharePointAttachment[0])
-                    entity.Attachments.Add(new NoteSharePointAttachmentEntity { ItemGuid = attachment.ItemGuid, ListGuid = attachment.ListGuid, WebGuid = attachment.WebGuid, SiteGuid = attachment.SiteGuid, Title = attachment.Title });
+                    entity.Attachments.Add(ToAttachmentEntity<NoteSharePointAttachmentEntity>(attachment));
                 try
                 {
                     if (note.Id.HasValue)
@@ -385,8 +385,7 @@ namespace SOLRAZO.EasyBox.Service
                 if (list.Id != 0)
                 {
                     DistributionListTemporalEntity current = EditableList(adapter, caller, list.Id);
-                    if (list.Version == null || !list.Version.SequenceEqual(current.Version))
-                        throw Refusal("The distribution list was changed since it was read.");
+                    Unchanged(current.Version, list.Version, "distribution list");
                     entity = lists.GetDistributionListEntityByFilter(new RelationPredicateBucket(DistributionListFields.Id == list.Id));
                     type = type ?? current.DistributionListType.Description;
                 }
@@ -493,14 +492,7 @@ namespace SOLRAZO.EasyBox.Service
             {
                 Guid clientId = Administrator(adapter).ClientId;
                 var configurations = new ConfigurationRepository(adapter);
-                return new GetConfigurationResponse
-                {
-                    General = ToGeneralConfiguration(configurations.GetGeneralConfiguration(clientId)),
-                    Quota = ToQuotaConfiguration(configurations.GetQuotaConfiguration(clientId)),
-                    DistributionList = ToDistributionListConfiguration(configurations.GetDistributionListConfiguration(clientId)),
-                    SmtpServer = ToSmtpServerConfiguration(configurations.GetSmtpServerConfiguration(clientId)),
-                    Notification = ToNotificationConfiguration(configurations.GetNotificationConfiguration(clientId))
-                };
+                return CurrentConfiguration<GetConfigurationResponse>(configurations, clientId);
             }
         }
 
@@ -564,14 +556,7 @@ namespace SOLRAZO.EasyBox.Service
                     notification.ModifiedById = administrator.Id;
                     configurations.UpdateNotificationConfiguration(notification);
                 }
-                return new SaveConfigurationResponse
-                {
-                    General = ToGeneralConfiguration(configurations.GetGeneralConfiguration(clientId)),
-                    Quota = ToQuotaConfiguration(configurations.GetQuotaConfiguration(clientId)),
-                    DistributionList = ToDistributionListConfiguration(configurations.GetDistributionListConfiguration(clientId)),
-                    SmtpServer = ToSmtpServerConfiguration(configurations.GetSmtpServerConfiguration(clientId)),
-                    Notification = ToNotificationConfiguration(configurations.GetNotificationConfiguration(clientId))
-                };
+                return CurrentConfiguration<SaveConfigurationResponse>(configurations, clientId);
             }
         }
 
@@ -720,6 +705,19 @@ namespace SOLRAZO.EasyBox.Service
             }
         }
 
+        /// <summary>The client's current configuration, each part with its stored version.</summary>
+        private static TResponse CurrentConfiguration<TResponse>(ConfigurationRepository configurations, Guid clientId) where TResponse : GetConfigurationResponse, new()
+        {
+            return new TResponse
+            {
+                General = ToGeneralConfiguration(configurations.GetGeneralConfiguration(clientId)),
+                Quota = ToQuotaConfiguration(configurations.GetQuotaConfiguration(clientId)),
+                DistributionList = ToDistributionListConfiguration(configurations.GetDistributionListConfiguration(clientId)),
+                SmtpServer = ToSmtpServerConfiguration(configurations.GetSmtpServerConfiguration(clientId)),
+                Notification = ToNotificationConfiguration(configurations.GetNotificationConfiguration(clientId))
+            };
+        }
+
         /// <summary>The caller, when an administrator.</summary>
         private static UserEntity Administrator(DataAccessAdapter adapter)
         {
@@ -842,7 +840,11 @@ namespace SOLRAZO.EasyBox.Service
             }
             var attachments = new EntityCollection<MessageSharePointAttachmentEntity>();
             foreach (SharePointAttachment attachment in message.Attachments ?? new SharePointAttachment[0])
-                attachments.Add(new MessageSharePointAttachmentEntity { MessageId = entity.Id, ItemGuid = attachment.ItemGuid, ListGuid = attachment.ListGuid, WebGuid = attachment.WebGuid, SiteGuid = attachment.SiteGuid, Title = attachment.Title });
+            {
+                var stored = ToAttachmentEntity<MessageSharePointAttachmentEntity>(attachment);
+                stored.MessageId = entity.Id;
+                attachments.Add(stored);
+            }
             messages.SaveAttachments(attachments);
 
             link.FolderId = new FolderRepository(adapter).GetFolderByName(sender, folderName).FolderId;
@@ -1030,6 +1032,19 @@ namespace SOLRAZO.EasyBox.Service
                 LastModified = note.LastModified,
                 Version = note.Version,
                 Attachments = note.Attachments.Select(ToAttachment).ToArray()
+            };
+        }
+
+        /// <summary>The attachment as a new row of the message's or the note's attachments.</summary>
+        private static TEntity ToAttachmentEntity<TEntity>(SharePointAttachment attachment) where TEntity : SharePointAttachmentEntity, new()
+        {
+            return new TEntity
+            {
+                ItemGuid = attachment.ItemGuid,
+                ListGuid = attachment.ListGuid,
+                WebGuid = attachment.WebGuid,
+                SiteGuid = attachment.SiteGuid,
+                Title = attachment.Title
             };
         }
 

@@ -489,22 +489,8 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
     }
 
     [DataContract(Namespace = ContractNamespace.Data)]
-    public class SaveConfigurationResponse
+    public class SaveConfigurationResponse : GetConfigurationResponse
     {
-        [DataMember]
-        public GeneralConfiguration General { get; set; }
-
-        [DataMember]
-        public QuotaConfiguration Quota { get; set; }
-
-        [DataMember]
-        public DistributionListConfiguration DistributionList { get; set; }
-
-        [DataMember]
-        public SmtpServerConfiguration SmtpServer { get; set; }
-
-        [DataMember]
-        public NotificationConfiguration Notification { get; set; }
     }
 
     [DataContract(Namespace = ContractNamespace.Data)]
