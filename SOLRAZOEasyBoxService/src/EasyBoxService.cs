@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Transactions;
+using System.Web;
 using SOLRAZO.EasyBox.Business;
 using SOLRAZO.EasyBox.Business.EntityClasses;
 using SOLRAZO.EasyBox.Business.HelperClasses;
@@ -267,7 +268,7 @@ namespace SOLRAZO.EasyBox.Service
                 foreach (string name in request.Names ?? new string[0])
                 {
                     UserEntity user = UserNamed(users, caller.ClientId, name);
-                    DistributionListEntity list = lists.FirstOrDefault(candidate => candidate.Versions.Any(version => version.Name == name));
+                    DistributionListEntity list = lists.FirstOrDefault(candidate => candidate.Versions.Any(version => HttpUtility.HtmlDecode(version.Name) == name));
                     if (!user.IsNew)
                         principals.Add(ToUser(user));
                     else if (list != null)

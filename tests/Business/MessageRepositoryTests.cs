@@ -149,6 +149,8 @@ namespace SOLRAZO.EasyBox.Tests.Business
                 var found = repository.SearchMessageCollecitonByFolderId(to, Folder(to, "Inbox"), "lisbon", 1, 10, null, out total);
                 Assert.Equal(1, total);
                 Assert.Equal("Holiday plans", found.Single().Message.Subject);
+                // Under the From sort, which is on the sender's user row.
+                Assert.Equal("Holiday plans", repository.SearchMessageCollecitonByFolderId(to, Folder(to, "Inbox"), "lisbon", 1, 10, "From ASC", out total).Single().Message.Subject);
 
                 var links = repository.GetMessaFolderCollectionByIds(to, Links(to, "Inbox").Select(l => l.Id).ToList());
                 Assert.Equal(2, links.Count);
@@ -208,6 +210,29 @@ namespace SOLRAZO.EasyBox.Tests.Business
                 string mail = sink.WaitFor(wants.Email);
                 Assert.NotNull(mail);
                 Assert.Contains("Notice " + wants.Id, mail);
+            }
+        }
+
+        [Fact]
+        public void AMalformedAddressSkipsThatNoticeOnly()
+        {
+            UserEntity sender = TestDatabase.NewUser("sender"), malformed = TestDatabase.NewUser("malformed"), wants = TestDatabase.NewUser("wants");
+            malformed.Email = "not-an-address";
+            wants.Email = "wants" + wants.Id + "@example.org";
+            using (var adapter = new DataAccessAdapter())
+                foreach (UserEntity user in new[] { malformed, wants })
+                {
+                    user.IsNotificationEnabled = true;
+                    new UserRepository(adapter).UpdateUser(user);
+                }
+
+            using (var sink = new SmtpSink())
+            {
+                Send(sender, "Notice " + wants.Id, "Hello", new[] { malformed.Id, wants.Id }, new int[0], new int[0]);
+
+                Assert.NotNull(sink.WaitFor(wants.Email));
+                Assert.Single(Links(malformed, "Inbox"));
+                Assert.Single(Links(wants, "Inbox"));
             }
         }
 

@@ -64,6 +64,18 @@ namespace SOLRAZO.EasyBox.Tests.Service
         }
 
         [Fact]
+        public void AListNameWithMarkupCharactersResolves()
+        {
+            UserEntity owner = TestDatabase.NewUser("owner");
+            string listName = "R&D <team> " + Guid.NewGuid().ToString("N");
+            DistributionListEntity list = LocalList(owner, System.Web.HttpUtility.HtmlEncode(listName));
+
+            ResolveRecipientsResponse resolved = Call(owner.LoginName, s => s.ResolveRecipients(new ResolveRecipientsRequest { Names = new[] { listName } }));
+
+            Assert.Equal(list.Id, Assert.Single(resolved.Principals).Id);
+        }
+
+        [Fact]
         public void SendingIsRefusedOverQuotaWithoutRecipientsOrToAListTheSenderMayNotUse()
         {
             UserEntity sender = TestDatabase.NewUser("sender"), other = TestDatabase.NewUser("other");

@@ -410,11 +410,11 @@ namespace SOLRAZO.EasyBox.Business.Repository
                         emailClient.Port = (int)smtpServerConfig.Port;
 
                     // SendAsync returns before delivery, so a send failure is not caught by the
-                    // handler below. Only argument errors raised while the notice is being built
-                    // or queued are logged, and then the next user is processed.
+                    // handler below. Only argument and address format errors raised while the
+                    // notice is being built or queued are logged, and then the next user is processed.
                     emailClient.SendAsync(emailMessage, null);
                 }
-                catch (ArgumentException ex)
+                catch (Exception ex) when (ex is ArgumentException || ex is FormatException)
                 {
                     //Log this exception and continue onto the next user.
                     Logger.WriteWarning("Failed to send offline notification: " + ex.StackTrace);
@@ -539,6 +539,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
             AddFolderOwnerFilter(user, filter);
 
             filter.Relations.Add(MessageFolderEntity.Relations.MessageEntityUsingMessageId);
+            filter.Relations.Add(MessageEntity.Relations.UserEntityUsingSenderId);
             var excludeFieldsList = new ExcludeFieldsList { MessageFields.Body };
 
             var messagePath = MessageFolderEntity.PrefetchPathMessage;
