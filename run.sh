@@ -60,6 +60,8 @@ error_log $state/$name-nginx.log;
 events {}
 http {
     access_log off;
+    # The pages are UTF-8; Mono's ASP.NET names no charset in their Content-Type and ignores <globalization>.
+    charset utf-8;
     client_body_temp_path $state/$name-body;
     types { text/css css; application/javascript js; image/png png; }
     server {

@@ -7,6 +7,15 @@
     <title>EasyBox example site</title>
 </head>
 <body>
+    <%-- As SharePoint's navigation of the EasyPages library. --%>
+    <ul>
+        <li><a href="EasyPages/Inbox.aspx">Inbox</a></li>
+        <li><a href="EasyPages/Compose.aspx">Compose</a></li>
+        <li><a href="EasyPages/Notes.aspx">Notes</a></li>
+        <li><a href="EasyPages/DistributionLists.aspx">Distribution lists</a></li>
+        <li><a href="EasyPages/UserSettings.aspx">User settings</a></li>
+        <li><a href="EasyPages/Administration.aspx">Administration</a></li>
+    </ul>
     <form runat="server">
         <WebPartPages:SPWebPartManager ID="WebPartManager" runat="server" />
         <WebPartPages:WebPartZone ID="MainZone" runat="server">

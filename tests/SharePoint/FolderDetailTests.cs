@@ -19,7 +19,7 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
             string login = "i:0#.w|easybox\\folders" + Guid.NewGuid().ToString("N");
 
             string page = ServiceSite.PostBack(ExampleSite.BaseAddress, "EasyPages/FolderDetail.aspx?SignInAs=" + Uri.EscapeDataString(login), "SaveButton",
-                new Dictionary<string, string> { { "NameTextBox", "Projects & plans" }, { "DescriptionTextBox", "Work in progress" } });
+                new Dictionary<string, string> { { "NameTextBox", "<Projects> & plans" }, { "DescriptionTextBox", "Work in progress" } });
 
             Assert.Contains("commonModalDialogClose(1, null)", page);
             using (var adapter = new DataAccessAdapter())
@@ -28,10 +28,18 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
                 var versions = new EntityCollection<FolderTemporalEntity>();
                 adapter.FetchEntityCollection(versions, new RelationPredicateBucket(FolderTemporalFields.OwnerId == owner.Id & FolderTemporalFields.ExpiryTime == RepositoryBase.EndOfTime));
                 FolderTemporalEntity created = versions.Single(v => v.Name != "Inbox" && v.Name != "Sent" && v.Name != "Drafts" && v.Name != "Trash");
-                Assert.Equal("Projects &amp; plans", created.Name);
+                Assert.Equal("&lt;Projects&gt; &amp; plans", created.Name);
                 Assert.Equal("Work in progress", created.Description);
                 Assert.True(created.CanDelete);
             }
+        }
+
+        [Fact]
+        public void TheNameIsRequiredInTheBrowser()
+        {
+            string page = ExampleSite.Get("EasyPages/FolderDetail.aspx", "i:0#.w|easybox\\administrator").Content.ReadAsStringAsync().Result;
+
+            Assert.Matches("<input [^>]*name=\"NameTextBox\"[^>]* required=\"required\"", page);
         }
     }
 }

@@ -102,6 +102,18 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
         }
 
         [Fact]
+        public void AFolderClickedOnAnotherPageOpensTheInboxOnIt()
+        {
+            string writer = NewLogin("writer");
+            Call(writer, s => s.SendMessage(new SendMessageRequest { Message = new Message { Subject = "Posted", Body = "Text", To = new Principal[] { new User { LoginName = NewLogin("reader") } } } }));
+            var browser = new Browser("EasyPages/Compose.aspx", writer);
+
+            string page = browser.PostBack("Navigation$FolderTreeView", browser.NodeArgument("Sent (0)"));
+
+            Assert.Contains(">Posted<", page);
+        }
+
+        [Fact]
         public void TheWebPartShowsTheNewestInboxMessages()
         {
             string reader = NewLogin("reader");
@@ -114,6 +126,7 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
                 Assert.Contains(">Note " + i + "<", page);
             Assert.DoesNotContain(">Note 1<", page);
             Assert.Contains("href=\"/_layouts/Styles/SOLRAZO.EasyBox.SP2010/easyboxgrid.css\"", page);
+            Assert.Contains("<a href=\"EasyPages/Compose.aspx\">Compose</a>", page);
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using Microsoft.SharePoint;
 using SOLRAZO.EasyBox.Business.EntityClasses;
+using SOLRAZO.EasyBox.Business.HelperClasses;
 using SOLRAZO.EasyBox.Business.Repository;
 using SOLRAZO.EasyBox.DataProvider;
 using SOLRAZO.EasyBox.Service.Contracts;
@@ -49,6 +50,28 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
             Assert.Contains("<p>See <b>the figures</b></p>", page);
             Assert.DoesNotContain("OpenButton", page);
             Assert.True(Single(reader, "Inbox").HasRead);
+        }
+
+        [Fact]
+        public void AListAmongTheRecipientsShowsByItsName()
+        {
+            string sender = NewLogin("sender"), reader = NewLogin("reader");
+            string listName = "Readers " + Guid.NewGuid().ToString("N");
+            int list;
+            using (var adapter = new DataAccessAdapter())
+            {
+                var lists = new DistributionListRepository(adapter);
+                var users = new UserRepository(adapter);
+                UserEntity owner = users.GetUserEntity(TestDatabase.ClientId, sender, true);
+                list = DistributionListRepositoryTests.Create(lists, owner, "R&amp;D " + listName, "Local").Id;
+                var member = new DistributionListMemberEntity { DistributionListId = list, UserId = users.GetUserEntity(TestDatabase.ClientId, reader, true).Id, ModifiedById = owner.Id };
+                lists.AddDistributionListMembers(new EntityCollection<DistributionListMemberEntity> { member });
+            }
+            Call(sender, s => s.SendMessage(new SendMessageRequest { Message = new Message { Subject = "To the list", Body = "Text", To = new Principal[] { new DistributionList { Id = list } } } }));
+
+            string page = Page("EasyPages/MessageDetail.aspx?Id=" + Single(reader, "Inbox").Id, reader);
+
+            Assert.Equal("R&amp;D " + listName, ServiceSite.Cell(page, "MessageDetailsView_ToLabel"));
         }
 
         [Fact]

@@ -63,8 +63,11 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
         {
             int folderId = int.Parse(e.Node.Value, CultureInfo.InvariantCulture);
             EasyBoxSession.CurrentFolder = ServiceProxy.Execute(x => x.GetFolder(new GetFolderRequest { FolderId = folderId })).Folder;
+            // A page that shows no folder's messages handles no change: there the Inbox page opens on the folder.
             if (SelectedFolderChanged != null)
                 SelectedFolderChanged(this, EventArgs.Empty);
+            else
+                Response.Redirect(Utility.GetFullUrl("/Inbox.aspx"));
         }
 
         protected void NewFolderButton_Click(object sender, EventArgs e)

@@ -149,14 +149,14 @@ namespace SOLRAZO.EasyBox.SPCommon.ControlTemplates
             }
         }
 
-        /// <summary>The recipients' names, HTML-encoded: a user's common name, else the login; a distribution list has no name here.</summary>
+        /// <summary>The recipients' names, HTML-encoded: a user's common name, else the login; a distribution list's name.</summary>
         private static string Names(Principal[] principals)
         {
             return HttpUtility.HtmlEncode(string.Join("; ", (principals ?? new Principal[0]).Select(principal =>
             {
                 User user = principal as User;
                 if (user == null)
-                    return "Distribution list";
+                    return HttpUtility.HtmlDecode(HttpUtility.HtmlDecode(((DistributionList)principal).Name));
                 return string.IsNullOrEmpty(user.CommonName) ? user.LoginName : user.CommonName;
             })));
         }
