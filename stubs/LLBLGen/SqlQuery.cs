@@ -249,7 +249,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				return "(" + SubQuery(subQuery) + ")";
 			}
 			string alias;
-			if(_innerEntity != null && field.Alias != null && field.ContainingObjectName == _innerEntity)
+			if(_innerEntity != null && !string.IsNullOrEmpty(field.ObjectAlias) && field.ContainingObjectName == _innerEntity)
 			{
 				alias = _innerAlias;
 			}
@@ -261,7 +261,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return field.AggregateFunctionToApply == AggregateFunction.None ? column : field.AggregateFunctionToApply.ToString().ToUpperInvariant() + "(" + column + ")";
 		}
 
-		/// <summary>A correlated sub-query over one table: its field, and fields of its filter that carry a field alias, are the inner ones.</summary>
+		/// <summary>A correlated sub-query over one table: its field, and fields of its filter that carry an object alias, are the inner ones.</summary>
 		private string SubQuery(ScalarQueryExpression subQuery)
 		{
 			string outerEntity = _innerEntity, outerAlias = _innerAlias;

@@ -99,7 +99,7 @@ namespace SOLRAZO.EasyBox.Tests.Business
         [Fact]
         public void OnlyAdminsChangeGlobalListsAndOnlyOwnersSeeLocalMembers()
         {
-            UserEntity admin = NewAdmin(), user = TestDatabase.NewUser("lists"), stranger = TestDatabase.NewUser("lists");
+            UserEntity admin = NewAdmin(), user = TestDatabase.NewUser("lists"), stranger = TestDatabase.NewUser("lists"), otherClients = TestDatabase.NewUserOfAnotherClient();
             using (var adapter = new DataAccessAdapter())
             {
                 var repository = new DistributionListRepository(adapter);
@@ -113,6 +113,7 @@ namespace SOLRAZO.EasyBox.Tests.Business
                 int total;
                 Assert.Throws<ApplicationException>(() => repository.GetDistributionListMemberCollection(stranger, local.Id, 1, 10, null, out isGlobal, out total));
                 repository.GetDistributionListMemberCollection(stranger, global.Id, 1, 10, null, out isGlobal, out total);
+                Assert.Throws<ApplicationException>(() => repository.GetDistributionListMemberCollection(otherClients, global.Id, 1, 10, null, out isGlobal, out total));
                 Assert.True(isGlobal);
             }
         }

@@ -18,5 +18,16 @@ namespace SOLRAZO.EasyBox.Tests.Business
                 return new UserRepository(adapter).GetUserEntity(ClientId, "i:0#.w|test\\" + prefix + Guid.NewGuid().ToString("N"), true);
             }
         }
+
+        /// <summary>A user of a new client beside the seeded one.</summary>
+        public static UserEntity NewUserOfAnotherClient()
+        {
+            using (var adapter = new DataAccessAdapter())
+            {
+                var client = new ClientInformationEntity { Id = Guid.NewGuid(), Name = "Another client" };
+                adapter.SaveEntity(client);
+                return new UserRepository(adapter).GetUserEntity(client.Id, "i:0#.w|test\\other" + Guid.NewGuid().ToString("N"), true);
+            }
+        }
     }
 }

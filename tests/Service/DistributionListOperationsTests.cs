@@ -34,6 +34,7 @@ namespace SOLRAZO.EasyBox.Tests.Service
             string owner = NewLogin("owner"), name = "Team " + Guid.NewGuid().ToString("N");
             DistributionList list = Save(owner, new DistributionList { Name = name, Type = "Global" });
             Assert.Equal("Local", list.Type);
+            Assert.StartsWith("Distribution List already exists", Refused(owner, s => s.SaveDistributionList(new SaveDistributionListRequest { DistributionList = new DistributionList { Name = name, Type = "Global" } })));
             list.Description = "Renamed " + name;
             list = Save(owner, list);
 

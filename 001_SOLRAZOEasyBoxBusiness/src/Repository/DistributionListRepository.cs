@@ -105,7 +105,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
             // rows with the same DistributionListId. The alias keeps the inner field distinct from
             // the outer one, so the comparison links each row to its own list.
             EntityField2 maxDateEf
-                = new EntityField2("MaxDate", new ScalarQueryExpression(DistributionListTemporalFields.ExpiryDateTime.SetAggregateFunction(AggregateFunction.Max), DistributionListTemporalFields.DistributionListId.SetFieldAlias("DistributionListId") == DistributionListTemporalFields.DistributionListId));
+                = new EntityField2("MaxDate", new ScalarQueryExpression(DistributionListTemporalFields.ExpiryDateTime.SetAggregateFunction(AggregateFunction.Max).SetObjectAlias("InnerVersion"), DistributionListTemporalFields.DistributionListId.SetObjectAlias("InnerVersion") == DistributionListTemporalFields.DistributionListId));
 
             // Keeps only the latest version of each requested list. That is the current row
             // (ExpiryDateTime == EndOfTime) if one exists, otherwise the most recently expired
@@ -163,6 +163,15 @@ namespace SOLRAZO.EasyBox.Business.Repository
             // check if distributionListEntity doesn't already exist
             EntityCollection<DistributionListTemporalEntity> existingDistributionLists
                 = GetDistributionListEntityCollectionByName(distributionListEntity.Name, distributionListEntity.OwnerId);
+
+            if (existingDistributionLists.Count == 0)
+            {
+                DistributionListTemporalEntity currentVersion = GetDistributionListTemporalEntityByFilter(
+                    new RelationPredicateBucket(DistributionListTemporalFields.Id == distributionListEntity.Id
+                                                & DistributionListTemporalFields.ExpiryDateTime == EndOfTime));
+                if (currentVersion != null && !currentVersion.IsNew)
+                    existingDistributionLists.Add(currentVersion);
+            }
 
             // The else belongs to the inner if. A current list with the same name and a different
             // Id is rejected. A match with the same Id gets its current row expired at the same
@@ -372,6 +381,8 @@ namespace SOLRAZO.EasyBox.Business.Repository
 
             // The caller must own the list or the list must be Global.
             filter.PredicateExpression.AddWithAnd(DistributionListTemporalFields.OwnerId == user.Id | DistributionListTypeFields.Description == "Global");
+            filter.PredicateExpression.AddWithAnd(DistributionListFields.ClientId == user.ClientId);
+            filter.Relations.Add(DistributionListEntity.Relations.DistributionListTemporalEntityUsingDistributionListId);
 
             // Needed because the predicate above reads the type Description.
             filter.Relations.Add(DistributionListTemporalEntity.Relations.DistributionListTypeEntityUsingTypeId);
@@ -557,7 +568,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
             // list may share a name.
             if (existingDistributionLists.Count > 0)
                 if (existingDistributionLists.Any(existingDistributionList => existingDistributionList.Versions[0].DistributionListType.Description 
-                    == distributionListEntity.Versions[0].DistributionListType.Description))
+                    == (user.IsAdmin ? distributionListEntity.Versions[0].DistributionListType.Description : "Local")))
                     throw new ApplicationException("Distribution List already exists");
 
             DateTime now = DateTime.Now.ToUniversalTime();
@@ -647,11 +658,11 @@ namespace SOLRAZO.EasyBox.Business.Repository
                 distributionListVersion.DistributionListType
                     = distributionListTypes.FirstOrDefault(x => x.Description == "Local");
 
-            // If the caller did not set OwnerId, it is copied from the first fetched list's
+            // If the caller did not set OwnerId, it is copied from the edited list's
             // current version. An explicitly set owner is kept.
             if (!distributionListVersion.Fields["OwnerId"].IsChanged)
                 distributionListVersion.OwnerId
-                    = existingDistributionLists[0].Versions[0].OwnerId;
+                    = existingDistributionListEntity.Versions[0].OwnerId;
 
             // The old current version is expired at the same instant the new one takes effect.
             existingDistributionListEntity.Versions[0].ExpiryDateTime = now;
