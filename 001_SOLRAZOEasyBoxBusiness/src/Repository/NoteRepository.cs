@@ -122,17 +122,19 @@ namespace SOLRAZO.EasyBox.Business.Repository
 
         /// <summary>
         /// On create, matches by title; on update, matches by title or by Id so the stored row
-        /// comes back even if the title changed. Both are limited to live notes of this user.
+        /// comes back even if the title changed. Both are limited to live notes of this user; an
+        /// admin's update is limited to live notes of the note's owner instead.
         /// </summary>
         internal EntityCollection<NoteEntity> GetExistingNotes(UserEntity user, NoteEntity noteEntity, bool isCreate)
         {
+            var ownerId = !isCreate && user.IsAdmin ? noteEntity.OwnerId : user.Id;
             var filter = isCreate
                                 ? new RelationPredicateBucket(NoteFields.Title == noteEntity.Title)
                                 : new RelationPredicateBucket((NoteFields.Title == noteEntity.Title
                                                                || NoteFields.Id == noteEntity.Id));
 
             filter.PredicateExpression.AddWithAnd(new PredicateExpression(NoteFields.IsDeleted == false &&
-                              NoteFields.OwnerId == user.Id));
+                              NoteFields.OwnerId == ownerId));
 
             var collection = new EntityCollection<NoteEntity>();
             // Two rows suffice: the callers only need to know whether there are zero, one or more.
