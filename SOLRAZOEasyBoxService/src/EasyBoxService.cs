@@ -571,7 +571,7 @@ namespace SOLRAZO.EasyBox.Service
                 int totalCount;
                 EntityCollection<UserEntity> page = string.IsNullOrEmpty(request.SearchText)
                     ? users.GetUserCollectionByFilter(new RelationPredicateBucket(UserFields.ClientId == clientId), request.PageNumber, request.PageSize, request.SortExpression, out totalCount)
-                    : users.SearchUserCollection(request.SearchText, request.PageNumber, request.PageSize, request.SortExpression, out totalCount);
+                    : users.SearchUserCollection(clientId, request.SearchText, request.PageNumber, request.PageSize, request.SortExpression, out totalCount);
                 return new GetUsersResponse { Users = page.Select(ToUser).ToArray(), TotalCount = totalCount };
             }
         }

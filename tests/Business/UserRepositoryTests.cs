@@ -50,16 +50,18 @@ namespace SOLRAZO.EasyBox.Tests.Business
         [Fact]
         public void UpdatesSearchesAndReportsUsers()
         {
-            UserEntity user = TestDatabase.NewUser("search");
+            UserEntity user = TestDatabase.NewUser("search"), stranger = TestDatabase.NewUserOfAnotherClient();
             using (var adapter = new DataAccessAdapter())
             {
                 var repository = new UserRepository(adapter);
                 user.CommonName = "Searchable " + user.Id;
                 user.QuotaLimit = 1000;
                 repository.UpdateUser(user);
+                stranger.CommonName = user.CommonName;
+                repository.UpdateUser(stranger);
 
                 int total;
-                var found = repository.SearchUserCollection("Searchable " + user.Id, 1, 10, "Name ASC", out total);
+                var found = repository.SearchUserCollection(TestDatabase.ClientId, "Searchable " + user.Id, 1, 10, "Name ASC", out total);
                 Assert.Equal(1, total);
                 Assert.Equal(user.Id, Assert.Single(found).Id);
 

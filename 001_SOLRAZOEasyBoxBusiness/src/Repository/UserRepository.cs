@@ -48,7 +48,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
             var filter = new PredicateExpression(UserFields.LoginName == loginName);
             filter.AddWithAnd(UserFields.ClientId == clientId);
             // When no row matches, user stays an empty new entity. Without createIfNotExist that
-            // empty entity is still cached and returned.
+            // empty entity is returned but not cached.
             userExist = _dataAccessAdapter.FetchEntityUsingUniqueConstraint(user, filter);
 
             if (!userExist && createIfNotExist)
@@ -63,7 +63,8 @@ namespace SOLRAZO.EasyBox.Business.Repository
 
             // Cache.Add does nothing if the key is already present, so a concurrent insert keeps
             // the earlier entry.
-            HttpRuntime.Cache.Add(key, user, null, DateTime.Now.AddSeconds(60), System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.High, null);
+            if (userExist || createIfNotExist)
+                HttpRuntime.Cache.Add(key, user, null, DateTime.Now.AddSeconds(60), System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.High, null);
 
             return user;
         }
@@ -189,14 +190,16 @@ namespace SOLRAZO.EasyBox.Business.Repository
 
         /// <summary>
         /// Matches the input anywhere in login name, common name or email. The text goes into LIKE
-        /// unescaped, so % or _ in the input act as wildcards. There is no client filter.
+        /// unescaped, so % or _ in the input act as wildcards. Only users of the client match.
         /// </summary>
-        public EntityCollection<UserEntity> SearchUserCollection(string searchInput, int pageNumber, int pageSize, string sortExpressionString, out int totalCount)
+        public EntityCollection<UserEntity> SearchUserCollection(Guid clientId, string searchInput, int pageNumber, int pageSize, string sortExpressionString, out int totalCount)
         {
-            var filter = new RelationPredicateBucket(UserFields.LoginName % string.Format("%{0}%", searchInput));
+            var searchFilter = new PredicateExpression(UserFields.LoginName % string.Format("%{0}%", searchInput));
 
-            filter.PredicateExpression.AddWithOr(UserFields.CommonName % string.Format("%{0}%", searchInput));
-            filter.PredicateExpression.AddWithOr(UserFields.Email % string.Format("%{0}%", searchInput));
+            searchFilter.AddWithOr(UserFields.CommonName % string.Format("%{0}%", searchInput));
+            searchFilter.AddWithOr(UserFields.Email % string.Format("%{0}%", searchInput));
+            var filter = new RelationPredicateBucket(UserFields.ClientId == clientId);
+            filter.PredicateExpression.AddWithAnd(searchFilter);
 
             EntityCollection<UserEntity> collection = new EntityCollection<UserEntity>();
             var sortExpression = SortExpressionFactory.GetUserSortExpression(sortExpressionString);
@@ -269,7 +272,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
         /// </summary>
         public EntityCollection<UserReportEntity> SearchUserReportCollection(Guid clientId, string searchInput, int pageNumber, int pageSize, string sortExpressionString, out int totalCount)
         {
-            EntityCollection<UserEntity> userCollection = SearchUserCollection(searchInput, pageNumber, pageSize, sortExpressionString, out totalCount);
+            EntityCollection<UserEntity> userCollection = SearchUserCollection(clientId, searchInput, pageNumber, pageSize, sortExpressionString, out totalCount);
 
             RelationPredicateBucket filter = new RelationPredicateBucket(UR.Id == userCollection.Select(x => x.Id).ToList());
 
