@@ -33,13 +33,20 @@ namespace Microsoft.SharePoint
 		{
 			get
 			{
-				ListData list;
-				lock (FarmData.Sync)
-					list = web.Data.Lists.FirstOrDefault(l => string.Equals(l.Title, title, StringComparison.OrdinalIgnoreCase));
+				SPList list = TryGetList(title);
 				if (list == null)
 					throw new ArgumentException("The list \"" + title + "\" does not exist in the web " + web.Url + ".", "title");
-				return new SPList(web, list);
+				return list;
 			}
+		}
+
+		/// <summary>The list of that title, or null when the web has none.</summary>
+		public SPList TryGetList(string title)
+		{
+			ListData list;
+			lock (FarmData.Sync)
+				list = web.Data.Lists.FirstOrDefault(l => string.Equals(l.Title, title, StringComparison.OrdinalIgnoreCase));
+			return list == null ? null : new SPList(web, list);
 		}
 
 		public int Count

@@ -49,12 +49,13 @@ namespace SOLRAZO.EasyBox.Tests.SharePoint
         [Fact]
         public void TheApplicationFeatureStoresItsConfigurationAndDeletesItWithTheEasyPagesList()
         {
-            string output = ExampleSite.Host(NewSiteFolder(), "activate", "Application", "deactivate", "Application");
+            string output = ExampleSite.Host(NewSiteFolder(), "activate", "Application", "deactivate", "Application", "deactivate", "Application");
 
             string[] lines = output.Trim().Split('\n');
             Assert.StartsWith("activate Application: configuration for site ", lines[0]);
             Assert.EndsWith(", EasyPages list present", lines[0].Trim());
             Assert.Equal("deactivate Application: no configuration, no EasyPages list", lines[1].Trim());
+            Assert.Equal("deactivate Application: no configuration, no EasyPages list", lines[2].Trim());
         }
 
         [Fact]

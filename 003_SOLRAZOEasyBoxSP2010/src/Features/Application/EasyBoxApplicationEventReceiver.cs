@@ -44,7 +44,7 @@ namespace SOLRAZO.EasyBox.SP2010.Features.Application
         private void DeleteEasyPagesLibrary(SPWeb web) {
 
             if (web != null) {
-                SPList easyPagesList = web.Lists["EasyPages"];
+                SPList easyPagesList = web.Lists.TryGetList("EasyPages");
 
                 if (easyPagesList != null) {
                     easyPagesList.Delete();
@@ -85,7 +85,11 @@ namespace SOLRAZO.EasyBox.SP2010.Features.Application
         {
             SPSecurity.RunWithElevatedPrivileges(delegate()
             {
-                SPWeb web = (SPWeb)(properties.Feature.Parent as SPWeb);
+                SPWeb web = properties.Feature != null ? (SPWeb)(properties.Feature.Parent as SPWeb) : null;
+                if (web == null)
+                {
+                    return;
+                }
 
                 DeleteEasyPagesLibrary(web);
                 DeleteSPWebApplicationConfiguration(web);
