@@ -197,7 +197,7 @@ namespace SOLRAZO.EasyBox.Workflow
         /// Executes the specified execution context.
         /// </summary>
         /// <param name="executionContext">The execution context.</param>
-        /// <returns>Closed when executed, Faulting on an exception.</returns>
+        /// <returns>Closed when executed; an exception is rethrown to the runtime.</returns>
         protected override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext)
         {
             try
@@ -216,9 +216,9 @@ namespace SOLRAZO.EasyBox.Workflow
             catch (Exception ex)
             {
                 LoggingService.TraceInformation("Workflows", ex.Message);
-                // Faulting hands the error to the workflow runtime's fault handling; the message
-                // is only traced, not rethrown.
-                return ActivityExecutionStatus.Faulting;
+                // Rethrowing hands the error to the workflow runtime's fault handling after the
+                // message is traced.
+                throw;
             }
 
             return ActivityExecutionStatus.Closed;

@@ -77,7 +77,15 @@ namespace System.Workflow.ComponentModel
 		internal ActivityExecutionStatus Run(Guid workflowInstanceId)
 		{
 			WorkflowInstanceId = workflowInstanceId;
-			return Execute(new ActivityExecutionContext(this));
+			try
+			{
+				return Execute(new ActivityExecutionContext(this));
+			}
+			catch (Exception)
+			{
+				// As the runtime does, an activity whose Execute throws is faulted.
+				return ActivityExecutionStatus.Faulting;
+			}
 		}
 	}
 }
