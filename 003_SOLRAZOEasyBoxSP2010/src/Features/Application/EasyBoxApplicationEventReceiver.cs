@@ -24,7 +24,7 @@ namespace SOLRAZO.EasyBox.SP2010.Features.Application
         {
             SPSecurity.RunWithElevatedPrivileges(delegate()
             {
-                SPWeb web = (SPWeb)(properties.Feature.Parent as SPWeb);
+                SPWeb web = properties.Feature.Parent as SPWeb;
 
                 EnsureSPWebApplicationConfiguration(web);
             });
@@ -34,7 +34,7 @@ namespace SOLRAZO.EasyBox.SP2010.Features.Application
         {
             SPSecurity.RunWithElevatedPrivileges(delegate()
             {
-                SPWeb web = (SPWeb)(properties.Feature.Parent as SPWeb);
+                SPWeb web = properties.Feature.Parent as SPWeb;
 
                 DeleteEasyPagesLibrary(web);
                  DeleteSPWebApplicationConfiguration(web);
@@ -85,7 +85,7 @@ namespace SOLRAZO.EasyBox.SP2010.Features.Application
         {
             SPSecurity.RunWithElevatedPrivileges(delegate()
             {
-                SPWeb web = properties.Feature != null ? (SPWeb)(properties.Feature.Parent as SPWeb) : null;
+                SPWeb web = properties.Feature != null ? properties.Feature.Parent as SPWeb : null;
                 if (web == null)
                 {
                     return;
