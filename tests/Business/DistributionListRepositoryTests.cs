@@ -66,11 +66,11 @@ namespace SOLRAZO.EasyBox.Tests.Business
                 Assert.Equal(current.Id, repository.GetDistributionListTemporalEntityCollectionByDistributionListIds(new List<int> { list.Id }).Single().Id);
 
                 int total;
-                var own = repository.GetLocalDisGetDistributionListsByUser(owner, 1, 10, "Name ASC", out total);
+                var own = repository.GetLocalDistributionListsByUser(owner, 1, 10, "Name ASC", out total);
                 Assert.Equal("Team A", own.Single().Versions.Single().Name);
 
                 repository.DeleteDistributionListCollection(new EntityCollection<DistributionListTemporalEntity> { current });
-                repository.GetLocalDisGetDistributionListsByUser(owner, 1, 10, null, out total);
+                repository.GetLocalDistributionListsByUser(owner, 1, 10, null, out total);
                 Assert.Equal(0, total);
             }
         }

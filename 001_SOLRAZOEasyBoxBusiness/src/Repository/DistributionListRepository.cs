@@ -749,7 +749,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
         /// <param name="sortExpressionString">The sort expression string.</param>
         /// <param name="totalCount">The total count.</param>
         /// <returns></returns>
-        public EntityCollection<DistributionListEntity> GetLocalDisGetDistributionListsByUser(
+        public EntityCollection<DistributionListEntity> GetLocalDistributionListsByUser(
             UserEntity user, int pageNumber, int pageSize, string sortExpressionString, out int totalCount)
         {
             // Only the user's own Local lists. No client filter is applied here.
