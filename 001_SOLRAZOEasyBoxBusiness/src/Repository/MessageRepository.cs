@@ -257,7 +257,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
             // DoNotPerformAddIfPresent keeps one entry per user even when the same user is reached
             // as a direct recipient and again through one or more distribution lists, so each user
             // gets a single inbox copy.
-            var idToUserInboxMap =
+            var recipientUsers =
                 new EntityCollection<UserEntity>() {DoNotPerformAddIfPresent = true};
 
             var userPrefetchPath = new PrefetchPath2((int)EntityType.UserEntity);
@@ -265,10 +265,9 @@ namespace SOLRAZO.EasyBox.Business.Repository
             // OwnedFolderVersions[0] below is that inbox. A recipient with no current inbox leaves
             // the list empty and the folder lookup throws.
             userPrefetchPath.Add(UserEntity.PrefetchPathOwnedFolderVersions, 1, new PredicateExpression(FolderTemporalFields.ExpiryTime == EndOfTime & FolderTemporalFields.Name == "Inbox") );
-            var bccFilter = userPrefetchPath;
 
-            var distribuitionFilter = new PrefetchPath2((int) EntityType.DistributionListMemberEntity);
-            distribuitionFilter.Add(DistributionListMemberEntity.PrefetchPathUser)
+            var memberPrefetchPath = new PrefetchPath2((int) EntityType.DistributionListMemberEntity);
+            memberPrefetchPath.Add(DistributionListMemberEntity.PrefetchPathUser)
                 .SubPath.Add(UserEntity.PrefetchPathOwnedFolderVersions, 1, new PredicateExpression(FolderTemporalFields.ExpiryTime == EndOfTime & FolderTemporalFields.Name == "Inbox"));
 
             var clientIds = new List<Guid>();
@@ -285,9 +284,9 @@ namespace SOLRAZO.EasyBox.Business.Repository
                     {
                        var user = new UserEntity(recipient.PrincipalId);
                         
-                        _dataAccessAdapter.FetchEntity(user, bccFilter);
+                        _dataAccessAdapter.FetchEntity(user, userPrefetchPath);
 
-                        idToUserInboxMap.Add(user);
+                        recipientUsers.Add(user);
                     }
                     else //It's a distribution list.
                     {
@@ -296,10 +295,10 @@ namespace SOLRAZO.EasyBox.Business.Repository
                         // EndOfTime are skipped.
                         RelationPredicateBucket filter = new RelationPredicateBucket(DistributionListMemberFields.DistributionListId == recipient.PrincipalId);
                         filter.PredicateExpression.AddWithAnd(DistributionListMemberFields.ExpiryDateTime == EndOfTime);
-                        _dataAccessAdapter.FetchEntityCollection(distributionListMemberCollection, filter, distribuitionFilter);
+                        _dataAccessAdapter.FetchEntityCollection(distributionListMemberCollection, filter, memberPrefetchPath);
 
                         for (int i = 0; i < distributionListMemberCollection.Count; i++)
-                            idToUserInboxMap.Add(distributionListMemberCollection[i].User);
+                            recipientUsers.Add(distributionListMemberCollection[i].User);
                     }
                 }
             }
@@ -319,25 +318,24 @@ namespace SOLRAZO.EasyBox.Business.Repository
 
             var notificationTemplatePath = new PrefetchPath2((int) EntityType.NotificationConfigurationEntity);
             notificationTemplatePath.Add(NotificationConfigurationEntity.PrefetchPathNotificationTemplate);
-            PrefetchPath2 ntp = notificationTemplatePath;
 
             _dataAccessAdapter.FetchEntityCollection(quotaConfigurations, quotaClientFilter);
-            _dataAccessAdapter.FetchEntityCollection(notificationConfigurations, notificationClientFilter, ntp);
+            _dataAccessAdapter.FetchEntityCollection(notificationConfigurations, notificationClientFilter, notificationTemplatePath);
             _dataAccessAdapter.FetchEntityCollection(smtpConfigurations, smtpClientFilter);
             _dataAccessAdapter.FetchEntityCollection(generalConfigurations, generalClientFilter);
 
             //Check hard quotas:
             
-            var failedEmail = new EntityCollection<UserEntity>();
+            var overQuotaUsers = new EntityCollection<UserEntity>();
             var messageFolders = new EntityCollection<MessageFolderEntity>();
             var idToFolderMap = new Dictionary<int, MessageFolderEntity>();
-            foreach (var user in idToUserInboxMap) //For every recipient check their mailbox quota.
+            foreach (var user in recipientUsers) //For every recipient check their mailbox quota.
             {
                 // First throws when a recipient's client has no current quota configuration. The
                 // check uses the body length only, counted twice by the quota rule.
                 if(!IsQuotaAvailable(user, message.Body.Length, quotaConfigurations.First(x => x.ClientId == user.ClientId)))
                 {
-                    failedEmail.Add(user);                    
+                    overQuotaUsers.Add(user);                    
                 }
                 else
                 {
@@ -353,15 +351,15 @@ namespace SOLRAZO.EasyBox.Business.Repository
                     idToFolderMap[user.Id] = mf;
                 }
             }
-            // Over-quota users are removed only after the loop, because changing idToUserInboxMap
+            // Over-quota users are removed only after the loop, because changing recipientUsers
             // while enumerating it would fail.
-            foreach(var user in failedEmail)
+            foreach(var user in overQuotaUsers)
             {
-                idToUserInboxMap.Remove(user);
+                recipientUsers.Remove(user);
             }
            
             var deliveryReportEntities = new EntityCollection<DeliveryReportEntity>();
-            foreach (var user in idToUserInboxMap)
+            foreach (var user in recipientUsers)
             {
                 deliveryReportEntities.Add(new DeliveryReportEntity()
                                                {UserId = user.Id, MessageId = message.Id, AttachmentId = null, Opened = null});
@@ -382,7 +380,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
             var idToSmtpMap = smtpConfigurations.ToDictionary(x => x.ClientId);
             var idToGeneralMap = generalConfigurations.ToDictionary(x => x.ClientId);
             
-            foreach (var user in idToUserInboxMap)
+            foreach (var user in recipientUsers)
             {
                 // The indexers throw KeyNotFoundException when a recipient's client has no current
                 // notification, general or SMTP configuration. That exception is not caught here,
