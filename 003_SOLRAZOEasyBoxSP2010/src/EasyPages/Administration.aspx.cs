@@ -29,7 +29,7 @@ namespace SOLRAZO.EasyBox.SP2010.EasyPages
 
             //Redirect user from page if not admin
             User currentUser = ApplicationController.GetCurrentUser(ServiceProxy);
-            if (((Principal)currentUser).IsActive && currentUser.IsAdmin)
+            if (currentUser.IsActive && currentUser.IsAdmin)
             {
                 // The administration page manages global lists, unlike the user-facing
                 // distribution lists page.
