@@ -356,7 +356,7 @@ namespace SOLRAZO.EasyBox.Service
                 EntityCollection<DistributionListEntity> page;
                 if (string.IsNullOrEmpty(request.SearchText))
                     page = request.GlobalOnly
-                        ? lists.GetGlobalDistributionListsByUser(caller.ClientId, request.PageNumber, request.PageSize, request.SortExpression, out totalCount)
+                        ? lists.GetGlobalDistributionListsByClientId(caller.ClientId, request.PageNumber, request.PageSize, request.SortExpression, out totalCount)
                         : lists.GetLocalAndGlobalDistributionListsByUser(caller, request.PageNumber, request.PageSize, request.SortExpression, out totalCount);
                 else
                     page = request.GlobalOnly

@@ -91,7 +91,7 @@ namespace SOLRAZO.EasyBox.Tests.Business
                 Create(repository, admin, global, "Global");
                 Assert.Throws<ApplicationException>(() => Create(repository, otherAdmin, global, "Global"));
                 int total;
-                Assert.Contains(repository.GetGlobalDistributionListsByUser(TestDatabase.ClientId, 1, 500, null, out total), l => l.Versions[0].Name == global);
+                Assert.Contains(repository.GetGlobalDistributionListsByClientId(TestDatabase.ClientId, 1, 500, null, out total), l => l.Versions[0].Name == global);
                 Assert.Contains(repository.GetLocalAndGlobalDistributionListsByUser(owner, 1, 500, null, out total), l => l.Versions[0].Name == global);
             }
         }

@@ -837,7 +837,7 @@ namespace SOLRAZO.EasyBox.Business.Repository
         /// <param name="sortExpressionString">The sort expression string.</param>
         /// <param name="totalCount">The total count.</param>
         /// <returns></returns>
-        public EntityCollection<DistributionListEntity> GetGlobalDistributionListsByUser(
+        public EntityCollection<DistributionListEntity> GetGlobalDistributionListsByClientId(
             Guid clientId, int pageNumber, int pageSize, string sortExpressionString
             , out int totalCount)
         {
