@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Threading;
 using MessageHeader = System.ServiceModel.Channels.MessageHeader;
 using SOLRAZO.EasyBox.Service;
 using SOLRAZO.EasyBox.Service.Contracts;
@@ -21,10 +22,17 @@ namespace SOLRAZO.EasyBox.Tests.Service
         {
             var binding = new NetTcpBinding(SecurityMode.None);
             lock (CallLock)
+            for (int attempt = 1; ; attempt++)
             using (var factory = new ChannelFactory<IEasyBoxService>(binding, new EndpointAddress("net.tcp://localhost:60439/EasyBoxService.svc")))
             {
                 IEasyBoxService channel = factory.CreateChannel();
+                bool opened = Open((IClientChannel)channel);
                 HostTransaction.Clear();
+                if (!opened && attempt < 3)
+                {
+                    factory.Abort();
+                    continue;
+                }
                 using (new OperationContextScope((IContextChannel)channel))
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader(CallerHeaders.LoginName, CallerHeaders.Namespace, callerLogin));
@@ -32,6 +40,27 @@ namespace SOLRAZO.EasyBox.Tests.Service
                     TResponse response = call(channel);
                     ((IClientChannel)channel).Close();
                     return response;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Opens the channel. Mono's listener now and then leaves a new connection unanswered, and its client then waits for ever:
+        /// a channel not open within 20 seconds is aborted, and false returned.
+        /// </summary>
+        private static bool Open(IClientChannel channel)
+        {
+            bool aborted = false;
+            using (new Timer(state => { if (channel.State == CommunicationState.Opening) { aborted = true; channel.Abort(); } }, null, 20000, Timeout.Infinite))
+            {
+                try
+                {
+                    channel.Open();
+                    return true;
+                }
+                catch (Exception) when (aborted)
+                {
+                    return false;
                 }
             }
         }
