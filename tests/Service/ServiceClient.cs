@@ -1,6 +1,6 @@
 using System;
 using System.ServiceModel;
-using System.Threading;
+using EasyBoxServiceProxy = SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference.EasyBoxServiceProxy;
 using MessageHeader = System.ServiceModel.Channels.MessageHeader;
 using SOLRAZO.EasyBox.Service;
 using SOLRAZO.EasyBox.Service.Contracts;
@@ -26,7 +26,7 @@ namespace SOLRAZO.EasyBox.Tests.Service
             using (var factory = new ChannelFactory<IEasyBoxService>(binding, new EndpointAddress("net.tcp://localhost:60439/EasyBoxService.svc")))
             {
                 IEasyBoxService channel = factory.CreateChannel();
-                bool opened = Open((IClientChannel)channel);
+                bool opened = EasyBoxServiceProxy.Open((IClientChannel)channel);
                 HostTransaction.Clear();
                 if (!opened && attempt < 3)
                 {
@@ -40,27 +40,6 @@ namespace SOLRAZO.EasyBox.Tests.Service
                     TResponse response = call(channel);
                     ((IClientChannel)channel).Close();
                     return response;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Opens the channel. Mono's listener now and then leaves a new connection unanswered, and its client then waits for ever:
-        /// a channel not open within 20 seconds is aborted, and false returned.
-        /// </summary>
-        private static bool Open(IClientChannel channel)
-        {
-            bool aborted = false;
-            using (new Timer(state => { if (channel.State == CommunicationState.Opening) { aborted = true; channel.Abort(); } }, null, 20000, Timeout.Infinite))
-            {
-                try
-                {
-                    channel.Open();
-                    return true;
-                }
-                catch (Exception) when (aborted)
-                {
-                    return false;
                 }
             }
         }

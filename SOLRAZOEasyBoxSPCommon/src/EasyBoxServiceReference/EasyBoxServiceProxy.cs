@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.Threading;
 using Microsoft.SharePoint;
 
 namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
@@ -20,7 +21,7 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         /// <summary>Mono reads the client configuration with no guard against concurrent readers: factories and channels are made one at a time.</summary>
         private static readonly object ConfigurationLock = new object();
 
-        private readonly ChannelFactory<IEasyBoxService> _factory;
+        private ChannelFactory<IEasyBoxService> _factory;
         private IEasyBoxService _channel;
 
         public EasyBoxServiceProxy()
@@ -31,16 +32,45 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
 
         public TResponse Execute<TResponse>(Func<IEasyBoxService, TResponse> call)
         {
-            if (_channel == null)
+            for (int attempt = 1; _channel == null; attempt++)
             {
                 lock (ConfigurationLock)
                     _channel = _factory.CreateChannel();
+                if (!Open((IClientChannel)_channel) && attempt < 3)
+                {
+                    // The aborted channel takes its factory with it.
+                    _factory.Abort();
+                    lock (ConfigurationLock)
+                        _factory = new ChannelFactory<IEasyBoxService>(EndpointName);
+                    _channel = null;
+                }
             }
             using (new OperationContextScope((IContextChannel)_channel))
             {
                 OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("LoginName", HeaderNamespace, CurrentLoginName));
                 OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("ClientId", HeaderNamespace, ConfigurationManager.AppSettings["EasyBoxClientId"]));
                 return call(_channel);
+            }
+        }
+
+        /// <summary>
+        /// Opens the channel. Mono's net.tcp listener now and then leaves a new connection unanswered, and its client then waits
+        /// for ever: a channel not open within 15 seconds is aborted, and false returned.
+        /// </summary>
+        public static bool Open(IClientChannel channel)
+        {
+            bool aborted = false;
+            using (new Timer(state => { if (channel.State == CommunicationState.Opening) { aborted = true; channel.Abort(); } }, null, 15000, Timeout.Infinite))
+            {
+                try
+                {
+                    channel.Open();
+                    return true;
+                }
+                catch (Exception) when (aborted)
+                {
+                    return false;
+                }
             }
         }
 
