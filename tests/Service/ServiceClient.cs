@@ -26,9 +26,9 @@ namespace SOLRAZO.EasyBox.Tests.Service
             using (var factory = new ChannelFactory<IEasyBoxService>(binding, new EndpointAddress("net.tcp://localhost:60439/EasyBoxService.svc")))
             {
                 IEasyBoxService channel = factory.CreateChannel();
-                bool opened = EasyBoxServiceProxy.Open((IClientChannel)channel);
+                bool opened = EasyBoxServiceProxy.Open((IClientChannel)channel, attempt == 3);
                 HostTransaction.Clear();
-                if (!opened && attempt < 3)
+                if (!opened)
                 {
                     factory.Abort();
                     continue;

@@ -36,9 +36,9 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
             {
                 lock (ConfigurationLock)
                     _channel = _factory.CreateChannel();
-                if (!Open((IClientChannel)_channel) && attempt < 3)
+                if (!Open((IClientChannel)_channel, attempt == 3))
                 {
-                    // The aborted channel takes its factory with it.
+                    // A channel that failed takes its factory with it.
                     _factory.Abort();
                     lock (ConfigurationLock)
                         _factory = new ChannelFactory<IEasyBoxService>(EndpointName);
@@ -54,20 +54,20 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
         }
 
         /// <summary>
-        /// Opens the channel. Mono's net.tcp listener now and then leaves a new connection unanswered, and its client then waits
-        /// for ever: a channel not open within 15 seconds is aborted, and false returned.
+        /// Opens the channel. Mono's net.tcp listener now and then drops a new connection, or leaves it unanswered and its client
+        /// waits for ever: a channel not open within 15 seconds is aborted. A channel that fails to open gives false, to be tried
+        /// again with a new factory; on the last attempt its exception is thrown.
         /// </summary>
-        public static bool Open(IClientChannel channel)
+        public static bool Open(IClientChannel channel, bool lastAttempt)
         {
-            bool aborted = false;
-            using (new Timer(state => { if (channel.State == CommunicationState.Opening) { aborted = true; channel.Abort(); } }, null, 15000, Timeout.Infinite))
+            using (new Timer(state => { if (channel.State == CommunicationState.Opening) channel.Abort(); }, null, 15000, Timeout.Infinite))
             {
                 try
                 {
                     channel.Open();
                     return true;
                 }
-                catch (Exception) when (aborted)
+                catch (Exception) when (!lastAttempt)
                 {
                     return false;
                 }
