@@ -6,14 +6,15 @@ using SOLRAZO.EasyBox.Service;
 using SOLRAZO.EasyBox.Service.Contracts;
 using SOLRAZO.EasyBox.Tests.Business;
 
+// Mono's net.tcp binary sessions mix up their dictionaries when the service serves two at once (a test's call and a page's):
+// the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SOLRAZO.EasyBox.Tests.Service
 {
     /// <summary>Calls the service the service site hosts, over net.tcp, as the SharePoint side does.</summary>
     public static class ServiceClient
     {
-        /// <summary>Mono's net.tcp binary sessions mix up their dictionaries under concurrent calls: tests call one at a time.</summary>
-        private static readonly object CallLock = new object();
-
         /// <summary>
         /// Calls the service as the caller given. Not to be nested: a call made inside the function given, before it calls the
         /// service, does not return under Mono.
@@ -21,7 +22,6 @@ namespace SOLRAZO.EasyBox.Tests.Service
         public static TResponse Call<TResponse>(string callerLogin, Func<IEasyBoxService, TResponse> call)
         {
             var binding = new NetTcpBinding(SecurityMode.None);
-            lock (CallLock)
             for (int attempt = 1; ; attempt++)
             using (var factory = new ChannelFactory<IEasyBoxService>(binding, new EndpointAddress("net.tcp://localhost:60439/EasyBoxService.svc")))
             {
