@@ -38,7 +38,7 @@ namespace SOLRAZO.EasyBox.SPCommon.EasyBoxServiceReference
                     _channel = _factory.CreateChannel();
                 if (!Open((IClientChannel)_channel, attempt == 3))
                 {
-                    // A channel that failed takes its factory with it.
+                    // An aborted channel takes its factory with it, so the next attempt makes a new one.
                     _factory.Abort();
                     lock (ConfigurationLock)
                         _factory = new ChannelFactory<IEasyBoxService>(EndpointName);
