@@ -163,6 +163,16 @@ namespace SOLRAZO.EasyBox.Tests.Business
                 Assert.Throws<ApplicationException>(() => repository.DeleteMessageFolder(sender, new MessageFolderEntity(links[0].Id)));
                 Assert.True(repository.DeleteMessageFolder(to, new MessageFolderEntity(links[0].Id)));
                 Assert.Single(Links(to, "Trash"));
+
+                // When the folder's current version is another user's, its former owner neither opens nor moves its links.
+                var folders = new FolderRepository(adapter);
+                FolderTemporalEntity trash = folders.GetFolderById(to, Folder(to, "Trash"));
+                trash.ExpiryTime = DateTime.Now.ToUniversalTime();
+                adapter.SaveEntity(trash);
+                adapter.SaveEntity(new FolderTemporalEntity { FolderId = trash.FolderId, OwnerId = sender.Id, Name = "Shared", CanDelete = true, EffectiveTime = trash.ExpiryTime, ExpiryTime = RepositoryBase.EndOfTime });
+                Assert.True(repository.GetMessageById(to, links[1].Id, false).IsNew);
+                Assert.Empty(repository.GetMessaFolderCollectionByIds(to, new[] { links[1].Id }));
+                Assert.Equal("Invoice", repository.GetMessageById(sender, links[1].Id, false).Message.Subject);
             }
         }
 

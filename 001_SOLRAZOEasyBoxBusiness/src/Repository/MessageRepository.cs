@@ -425,9 +425,9 @@ namespace SOLRAZO.EasyBox.Business.Repository
         {
             var filter = new RelationPredicateBucket();
             filter.PredicateExpression.Add(MessageFolderFields.Id == id);
-            // Non-admins can only open links in folders they own.
+            // Non-admins can only open links in folders whose current version they own.
             if (!user.IsAdmin)
-                filter.PredicateExpression.Add(FolderTemporalFields.OwnerId == user.Id);
+                filter.PredicateExpression.Add(FolderTemporalFields.OwnerId == user.Id & FolderTemporalFields.ExpiryTime == EndOfTime);
             filter.Relations.Add(MessageFolderEntity.Relations.FolderEntityUsingFolderId);
             filter.Relations.Add(FolderEntity.Relations.FolderTemporalEntityUsingFolderId);
             var messagePath = MessageFolderEntity.PrefetchPathMessage;
@@ -476,8 +476,8 @@ namespace SOLRAZO.EasyBox.Business.Repository
         public EntityCollection<MessageFolderEntity> GetMessaFolderCollectionByIds(UserEntity user, ICollection<int> ids)
         {
             // Unlike AddFolderOwnerFilter, this always restricts the links to the user's folders,
-            // even for admins, and does not check the folder version's expiry.
-            var filter = new RelationPredicateBucket(MessageFolderFields.Id == ids.ToList() & FolderTemporalFields.OwnerId == user.Id);
+            // even for admins.
+            var filter = new RelationPredicateBucket(MessageFolderFields.Id == ids.ToList() & FolderTemporalFields.OwnerId == user.Id & FolderTemporalFields.ExpiryTime == EndOfTime);
             filter.Relations.Add(MessageFolderEntity.Relations.FolderEntityUsingFolderId);
             filter.Relations.Add(FolderEntity.Relations.FolderTemporalEntityUsingFolderId);
             var messageFolders = new EntityCollection<MessageFolderEntity>();
