@@ -255,14 +255,6 @@ namespace SOLRAZO.EasyBox.Business.EntityClasses
 		protected override List<IEntity2> GetDependingRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();
-			return toReturn;
-		}
-
-		/// <summary> Determines dependencies from other entities on this entity, and puts these in a list </summary>
-		/// <returns></returns>
-		protected override List<IEntity2> GetDependentRelatedEntities()
-		{
-			List<IEntity2> toReturn = new List<IEntity2>();
 			// Both related entities are on the primary key side of a m:1 relation. A recursive
 			// save must therefore store them before this row so that ClientId and ModifiedById can
 			// be filled in.
@@ -274,6 +266,14 @@ namespace SOLRAZO.EasyBox.Business.EntityClasses
 			{
 				toReturn.Add(_modifiedBy);
 			}
+			return toReturn;
+		}
+
+		/// <summary> Determines dependencies from other entities on this entity, and puts these in a list </summary>
+		/// <returns></returns>
+		protected override List<IEntity2> GetDependentRelatedEntities()
+		{
+			List<IEntity2> toReturn = new List<IEntity2>();
 			return toReturn;
 		}
 

@@ -285,6 +285,10 @@ namespace SOLRAZO.EasyBox.Business.EntityClasses
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();
 
+			if(this._sender!=null)
+			{
+				toReturn.Add(this._sender);
+			}
 			return toReturn;
 		}
 		
@@ -295,10 +299,6 @@ namespace SOLRAZO.EasyBox.Business.EntityClasses
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();
 
-			if(this._sender!=null)
-			{
-				toReturn.Add(this._sender);
-			}
 			return toReturn;
 		}
 		

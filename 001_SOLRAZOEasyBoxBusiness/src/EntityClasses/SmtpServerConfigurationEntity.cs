@@ -262,15 +262,6 @@ namespace SOLRAZO.EasyBox.Business.EntityClasses
 		/// <returns>a list of all entities referenced by this entity as a FK</returns>
 		protected override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependingRelatedEntities()
 		{
-			// This entity has no entities listed on this side, so the list is always empty.
-			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
-			return toReturn;
-		}
-
-		/// <summary>Gets a list of all entities referencing this entity (so this entity is referenced by the entities in the list with a m:1 ) , for recursive saves.</summary>
-		/// <returns>a list of all entities referenced by this entity as a FK</returns>
-		protected override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependentRelatedEntities()
-		{
 			// Both referenced entities are returned here, which the base class uses during
 			// recursive saves; when a reference is null it is left out, so the list can be empty.
 			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
@@ -282,6 +273,15 @@ namespace SOLRAZO.EasyBox.Business.EntityClasses
 			{
 				toReturn.Add(_user);
 			}
+			return toReturn;
+		}
+
+		/// <summary>Gets a list of all entities referencing this entity (so this entity is referenced by the entities in the list with a m:1 ) , for recursive saves.</summary>
+		/// <returns>a list of all entities referenced by this entity as a FK</returns>
+		protected override System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> GetDependentRelatedEntities()
+		{
+			// This entity has no entities listed on this side, so the list is always empty.
+			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity2>();
 			return toReturn;
 		}
 
